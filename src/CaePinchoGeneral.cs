@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// No behaviour; adding it to an object changes nothing.
+/// </summary>
+public class CaePinchoGeneral : MonoBehaviour
+{
+   
+}
