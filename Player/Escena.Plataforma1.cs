@@ -23,8 +23,6 @@ public static partial class Escena
             Completa(acertada, ("posLetras", 2));
             letrasAcertadas[i] = acertada.gameObject;
         }
-        var digitos = new GameObject[10];
-        for (int i = 0; i < 10; i++) digitos[i] = Molde("Cifra" + i);
 
         for (int i = 0; i < 2; i++)
         {
@@ -47,7 +45,15 @@ public static partial class Escena
             var cartel = Nuevo<MueveCartelPuntuacion>(nombre, carteles, sitio);
             Pon(cartel, "OControlJuego", Juego);
             Pon(cartel, "TiempoDesplCartel", 1f);
-            Pon(cartel, "Numeros", digitos);
+            // Digit templates laid out in the sign, hidden: the code copies Numeros[d] for digit d
+            // and puts the i-th digit from the left at Numeros[9 - i]'s spot.
+            var numeros = new GameObject[10];
+            for (int i = 0; i < numeros.Length; i++)
+            {
+                numeros[i] = Vacio("Numero" + i, cartel.transform, sitio + new Vector3(3.6f - 0.8f * i, 0, -0.2f));
+                numeros[i].SetActive(false);
+            }
+            Pon(cartel, "Numeros", numeros);
             var posiciones = new GameObject[11];
             for (int i = 0; i < posiciones.Length; i++)
                 posiciones[i] = Vacio("PosNumero" + i, cartel.transform, sitio + new Vector3(4 - 0.8f * i, 0, -0.2f));
@@ -287,7 +293,7 @@ public static partial class Escena
         var cifras = new GameObject[6];
         for (int i = 0; i < cifras.Length; i++)
         {
-            var cifra = Nuevo<PonCifraCartel>("Cifra" + i, tiempoPalabra.transform, new Vector3(10 - 0.8f * i, 16, 2.8f));
+            var cifra = Nuevo<PonCifraCartel>("CifraTiempo" + i, tiempoPalabra.transform, new Vector3(10 - 0.8f * i, 16, 2.8f));
             Completa(cifra, ("numsCifra", 10));
             cifras[i] = cifra.gameObject;
         }

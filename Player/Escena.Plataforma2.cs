@@ -63,8 +63,8 @@ public static partial class Escena
         Completa(tuberia);
 
         // ---- ObjMarcadores[0]: word sign ----
-        var cartel = Nuevo<ManejaCartelPalabraO_2J>("CartelPalabra2J", tablero);
-        var letrasCartel = HijoCon<PonLetrasGenWin2jug>("LetrasPalabra2J", cartel.transform, Vector3.zero);
+        var cartelGo = Vacio("CartelPalabra2J", tablero);
+        var letrasCartel = HijoCon<PonLetrasGenWin2jug>("LetrasPalabra2J", cartelGo.transform, Vector3.zero);
         var letrasPalabra = new GameObject[27];
         for (int i = 0; i < 27; i++)
         {
@@ -74,9 +74,11 @@ public static partial class Escena
             letrasPalabra[i] = m.gameObject;
         }
         Pon(letrasCartel, "objPFLetras2j", letrasPalabra);
-        Pon(letrasCartel, "PosActualMarcadorLetra", Objetos(Fila("SlotLetra", cartel.transform, 13, new Vector3(-9.6f, 0f, -0.5f), new Vector3(1.6f, 0f, 0f))));
+        Pon(letrasCartel, "PosActualMarcadorLetra", Objetos(Fila("SlotLetra", cartelGo.transform, 13, new Vector3(-9.6f, 0f, -0.5f), new Vector3(1.6f, 0f, 0f))));
         Pon(letrasCartel, "TiempoDesplCart2j", new[] { 0.6f });
         Completa(letrasCartel);
+        // Added after the letter spawner: its Start clears the letters that the spawner's Start allocates.
+        var cartel = cartelGo.AddComponent<ManejaCartelPalabraO_2J>();
         Pon(cartel, "ControlPalabraCartel2j", letrasCartel);
         Pon(cartel, "TiempoDesplCartel", new[] { 1f, 0.6f }); // [0] in/out, [1] sideways
         Completa(cartel, ("objCasillas", 13), ("objPosiciones", 13), ("objCajas", 13), ("objGuiones", 13), ("LuzCasilla", 13));

@@ -53,8 +53,8 @@ namespace DG.Tweening
         {
             switch (ease)
             {
-                case Ease.Linear: case Ease.Flash: return t;
-                case Ease.InOutSine: case Ease.InOutFlash: return -((float)Math.Cos(Math.PI * t) - 1) / 2;
+                case Ease.Linear: case Ease.Flash: case Ease.InOutFlash: return t;
+                case Ease.InOutSine: return -((float)Math.Cos(Math.PI * t) - 1) / 2;
                 case Ease.OutCirc: return (float)Math.Sqrt(1 - (t - 1) * (t - 1));
                 case Ease.InOutExpo:
                     if (t <= 0 || t >= 1) return t <= 0 ? 0 : 1;

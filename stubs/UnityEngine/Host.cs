@@ -27,7 +27,11 @@ namespace UnityEngine
         public static event Action<float> FrameEnd;
         public static bool Quiet;
 
-        public static void RegisterScene(string name, Action build) => scenes.Add((name, build));
+        public static void RegisterScene(string name, Action build)
+        {
+            scenes.RemoveAll(s => s.name == name);
+            scenes.Add((name, build));
+        }
 
         public static void LoadScene(int index)
         {
