@@ -70,6 +70,7 @@ public static partial class Escena
         Pon(Juego, "ObjCartelPalabra1J", CartelPalabra1J.gameObject);
         Pon(Juego, "Obj_BotonPistas", Objetos(relojesPista));
         Pon(Juego, "ObjEscenarios", escenarios);
+        Pon(Juego, "ObjRadiocasette", Lee<GameObject[]>(Plataforma1, "ObjMarcadores")[17]);
         Pon(Juego, "ficheroPalabras", new[] { Texto("palabras_es.txt"), Texto("palabras_es_acentos.txt"), Texto("palabras_en.txt") });
         Pon(Juego, "longDic", new[] { Lineas("palabras_es.txt"), Lineas("palabras_en.txt"), 0, 0 });
         Pon(Juego, "StringsLetras", Letras);
