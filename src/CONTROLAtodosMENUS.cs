@@ -952,7 +952,7 @@ public class CONTROLAtodosMENUS : MonoBehaviour
                 }
                 else
                 {
-                    Abre_pagWEB("https://dictionary.cambridge.org/es/diccionario/ingles/word" + ObjControljuego.GetComponent<ControlJuego>().PalabraElegida1);
+                    Abre_pagWEB("https://dictionary.cambridge.org/es/diccionario/ingles/" + ObjControljuego.GetComponent<ControlJuego>().PalabraElegida1);
                 }
                 break;
             case 61:
