@@ -16,7 +16,6 @@ namespace DG.Tweening
         internal float duration, elapsed;
         internal Ease ease = Ease.OutQuad;
         internal Action<float> apply;
-        public bool IsActive() => DOTween.tweens.Contains(this);
     }
 
     public class Tweener : Tween { }

@@ -151,13 +151,10 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random generator = new System.Random();
-        /// <summary>Seeds the generator (Unity's Random.InitState), so a run can be repeated.</summary>
-        public static void InitState(int seed) => generator = new System.Random(seed);
+        static readonly System.Random generator = new System.Random();
         /// <summary>An int from min included to max excluded; min when max is not above it.</summary>
         public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
         /// <summary>A float from min to max, both included.</summary>
         public static float Range(float min, float max) => min + (float)(generator.Next(0, (1 << 24) + 1) / (double)(1 << 24)) * (max - min);
-        public static float value => (float)generator.NextDouble();
     }
 }

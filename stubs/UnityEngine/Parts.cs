@@ -19,7 +19,6 @@ namespace UnityEngine
         public Color color = Color.white;
         readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
         public void SetTexture(string property, Texture texture) => textures[property] = texture;
-        public Texture GetTexture(string property) => textures.TryGetValue(property, out var t) ? t : null;
     }
 
     public class Renderer : Component
@@ -31,7 +30,6 @@ namespace UnityEngine
     public class Light : Behaviour
     {
         public Color color = Color.white;
-        public float intensity = 1f;
     }
 
     public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
@@ -63,7 +61,6 @@ namespace UnityEngine.Events
     {
         readonly List<Action<T0>> listeners = new List<Action<T0>>();
         public void AddListener(Action<T0> call) => listeners.Add(call);
-        public void RemoveListener(Action<T0> call) => listeners.Remove(call);
         public void Invoke(T0 arg) { foreach (var l in listeners.ToArray()) l(arg); }
     }
 }
@@ -85,7 +82,6 @@ namespace UnityEngine.UI
     public class Toggle : Behaviour
     {
         public bool isOn;
-        public bool interactable = true;
     }
 
     public class Slider : Behaviour
