@@ -114,7 +114,7 @@ public static partial class Escena
         Pon(Menus, "NumTiposhorcas", 8);
         Pon(Menus, "NumTiposDeco", escenarios.Length);
         Pon(Menus, "valoresTiempoTurno", new[] { 10, 20, 30, 45, 60, 90 });
-        Pon(Menus, "valoresNUMTurno2Jug", new[] { 1, 3, 5, 7 });
+        Pon(Menus, "valoresNUMTurno2Jug", new[] { 2, 3, 5, 7 });
         Pon(Menus, "valoresRepiteTurno2Jug", new[] { -1, 0, 1, 2, 3 });
         Pon(Menus, "fichero_Frases", new[] { Texto("frases_es.txt"), Texto("frases_en.txt") });
         Pon(Menus, "numFrasesT", Texto("frases_es.txt").text.Count(c => c == '\n'));

@@ -58,7 +58,6 @@ public static partial class Escena
         Completa(compuertas);
 
         var tuberia = Nuevo<MueveTuberida2Jug>("Tuberia2J", tablero, new Vector3(0f, 18f, 2f));
-        var bocaTuberia = Hijo("BocaTuberia2J", tuberia.transform, new Vector3(0f, -1f, 0f)).transform;
         Pon(tuberia, "TiempoDesplCartel", 1f);
         Completa(tuberia);
 
@@ -294,45 +293,27 @@ public static partial class Escena
             horcasJuego[j] = c;
         }
 
-        // ---- ObjHorcasOpc2j[4]: flying letters ----
-        var letrasV = Nuevo<ControlaTLetraV>("LetrasVolando2J", tablero);
-        // [0] the one-player pipe (ModoJuego 0), [1] this board's pipe (ModoJuego 1).
-        var fugas = new[] { Vacio("FugaTuberia1J", letrasV.transform, new Vector3(0f, 18f, 12f)).transform, bocaTuberia };
-        var volando = new GameObject[27];
-        for (int i = 0; i < 27; i++)
-        {
-            var humo = Nuevo<ParticleSystem>("HumoLetraV_" + abc[i], letrasV.transform).gameObject.AddComponent<ManejaHumoLetra>();
-            Pon(humo, "TiempoVida", 1f);
-            Completa(humo);
-            var l = Nuevo<MueveLetraV>("LetraV_" + abc[i], letrasV.transform);
-            Pon(l, "ObjControlJuego", Juego);
-            Pon(l, "PosicionFuga", fugas);
-            Pon(l, "PartiPolvo", humo);
-            Pon(l, "MinTvida", 3);
-            Pon(l, "MaxTvida", 8);
-            Pon(l, "TiempoTuberiaMin", 0.8f);
-            Pon(l, "TiempoTuberiaMax", 1.6f);
-            Pon(l, "PiniX", -12f); Pon(l, "PfinX", 12f);
-            Pon(l, "PiniY", 4f); Pon(l, "PfinY", 20f);
-            Pon(l, "PiniZ", -6f); Pon(l, "PfinZ", 8f);
-            Completa(l);
-            volando[i] = l.gameObject;
-        }
-        Pon(letrasV, "LetrasV", volando);
-        Completa(letrasV);
+        // ObjHorcasOpc2j[4]: the flying letters are the one-player board's (MueveLetraV picks its pipe by ModoJuego).
+        var letrasV = Lee<GameObject>(Plataforma1, "ObjControlLetras").GetComponent<ControlaTLetraV>();
 
-        // ---- driven by nothing yet: win/lost group, pause sign, stage gates ----
-        var grupoWin = Nuevo<ManejaGRUPOwin2JUG>("GrupoWin2J", tablero);
-        var win = Nuevo<MueveCartelWin2J>("CartelWin2J", grupoWin.transform, new Vector3(-6f, 12f, -14f));
-        Pon(win, "OControlJuego", Juego);
-        Pon(win, "TiempoDesplCartel", 1f);
-        Completa(win);
-        var lost = Nuevo<MueveCartelLost2J>("CartelLost2J", grupoWin.transform, new Vector3(6f, 12f, -14f));
-        lost.NumJugCartel = 1;
-        Pon(lost, "TiempoDesplCartel", 1f);
-        Completa(lost);
-        Pon(grupoWin, "Carteles", Objetos(win, lost));
-        Completa(grupoWin);
+        // ---- ObjMarcadores[20] [21]: win/lost groups, one per winner (the win sign on the
+        // winner's side); driven by nothing yet: pause sign, stage gates ----
+        var gruposWin = new ManejaGRUPOwin2JUG[2];
+        for (int j = 0; j < 2; j++)
+        {
+            var grupoWin = gruposWin[j] = Nuevo<ManejaGRUPOwin2JUG>("GrupoWin2J_" + (j + 1), tablero);
+            var win = Nuevo<MueveCartelWin2J>("CartelWin2J", grupoWin.transform, new Vector3(j == 0 ? -6f : 6f, 12f, -14f));
+            win.NumJugCartel = j;
+            Pon(win, "OControlJuego", Juego);
+            Pon(win, "TiempoDesplCartel", 1f);
+            Completa(win);
+            var lost = Nuevo<MueveCartelLost2J>("CartelLost2J", grupoWin.transform, new Vector3(j == 0 ? 6f : -6f, 12f, -14f));
+            lost.NumJugCartel = 1 - j;
+            Pon(lost, "TiempoDesplCartel", 1f);
+            Completa(lost);
+            Pon(grupoWin, "Carteles", Objetos(win, lost));
+            Completa(grupoWin);
+        }
 
         var pausa = Nuevo<MueveCartelPausa2J>("CartelPausa2J", tablero, new Vector3(0f, 12f, -14f));
         Pon(pausa, "TiempoDesplCartel", 1f);
@@ -368,6 +349,8 @@ public static partial class Escena
         }
         marcadores[15] = tiempo.gameObject;
         marcadores[19] = baul.gameObject;
+        marcadores[20] = gruposWin[0].gameObject;
+        marcadores[21] = gruposWin[1].gameObject;
         marcadores[22] = pizarras.gameObject;
         Pon(Plataforma2, "ObjMarcadores", marcadores);
         Pon(Plataforma2, "ObjHorcasOpc2j", Objetos(Horcas2J[0], Horcas2J[1], horcasJuego[0], horcasJuego[1], letrasV));

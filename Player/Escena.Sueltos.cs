@@ -55,7 +55,10 @@ public static partial class Escena
         Pon(reloj, "VelocidadGiro", 90f);
         Completa(reloj);
 
-        var creditos = Nuevo<MueveScrollCreditos>("ScrollCreditos", null, new Vector3(960, -1000, 0));
+        // The credits roll inside the credits object that the menus switch on at the demo end.
+        var creditosDemo = Vacio("CreditosDemo", Menus.transform);
+        Pon(Menus, "ObjCreditsDemo", creditosDemo);
+        var creditos = Nuevo<MueveScrollCreditos>("ScrollCreditos", creditosDemo.transform, new Vector3(960, -1000, 0));
         Pon(creditos, "limiteMaxCreditos", 2000f);
         Pon(creditos, "VelocidadCreditos", 80f);
         Completa(creditos);

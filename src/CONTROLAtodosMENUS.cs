@@ -505,9 +505,9 @@ public class CONTROLAtodosMENUS : MonoBehaviour
                 }
                 break;
             case 412:
-                // Waits for the banner to report 2 again after being sent 3. State 413 is then
-                // left for another component to advance.
-                if (Menuses[27 + ObjControljuego.GetComponent<ControlJuego>().TurnoActual2jug].GetComponent<MenejaMENUS>().estadoEle == 2)
+                // Waits for the banner to report 0, hidden again after being sent 3. State 413 is
+                // then left for ControlJuego (2021, 2051, 2081) to advance.
+                if (Menuses[27 + ObjControljuego.GetComponent<ControlJuego>().TurnoActual2jug].GetComponent<MenejaMENUS>().estadoEle == 0)
                 {
                     estadoEle = 413;
                 }

@@ -134,6 +134,7 @@ public class ControlJuego : MonoBehaviour
     public int NumRondaActual;   //ronda actual   
     public int TipoStart2jug;    //quien empieza  ::   aleatorio =2; jugador 0 =0; jugador 2 =1;
     public int TurnoActual2jug;  //turno actual   ::   aleatorio =-1; jugador =0; jugador 2 =1;
+    public int TurnoInicioRonda2jug; //quien empezo la ronda actual
     public int NumTurnoJ2j;      //num de turnos
     public int NumRepiteLetra2Jug;
     public int TipoNextRound2Jug;    //tipo de siguiente ronda ::     0= sigue el mismo que en la ronda 1...; 1= cambia de jugador para comenzar...; 2= son siempre aletarios los que empiezan
@@ -885,6 +886,7 @@ public class ControlJuego : MonoBehaviour
                         // Camera state 400 for player 0 and 402 for player 1.
                         ObjCamara.GetComponent<CamaraControl>().EstadoCam = 400 + (TurnoActual2jug * 2);
                         ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle = 300;
+                        TurnoInicioRonda2jug = TurnoActual2jug;
                         segunderoSincro = 0;
                         EstadoControlJuego = 2014;
                     }
@@ -974,6 +976,14 @@ public class ControlJuego : MonoBehaviour
                     break;
 
                 case 2022:
+                    // The turn passes to the other player with a fresh turn clock; as after 2015,
+                    // the camera and the gallows go to that player and 2016 shows the letters.
+                    TurnoActual2jug = 1 - TurnoActual2jug;
+                    NumTurnoJ2j++;
+                    segunderoTurno2J = 0;
+                    ObjCamara.GetComponent<CamaraControl>().EstadoCam = 500;
+                    ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().estadoEle = 21 + TurnoActual2jug;
+                    EstadoControlJuego = 2016;
                     break;
 
                 case 2050: // galardon final, desde la fintura
@@ -982,17 +992,66 @@ public class ControlJuego : MonoBehaviour
                     break;
 
                 case 2051:
-                    ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle = 410;
-                    EstadoControlJuego = 2051;
+                    // After the banner the winner goes to TurnoActual2jug and the board shows that
+                    // player's win and loss signs. Ten misses lose; otherwise more words solved
+                    // win, and fewer misses break a tie.
+                    if (ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle == 413)
+                    {
+                        TurnoActual2jug = (numFallos2J1J == 10 || (numFallos2J2J < 10 && (NumPalabrasAcer2J2J > NumPalabrasAcer1J2J || (NumPalabrasAcer2J2J == NumPalabrasAcer1J2J && numFallos2J2J < numFallos2J1J)))) ? 1 : 0;
+                        ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().estadoEle = 37;
+                        segunderoSincro = 0;
+                        EstadoControlJuego = 2052;
+                    }
+                    break;
+
+                case 2052:
+                    //espera con los carteles y sale del tablero como el boton de volver (2002)
+                    segunderoSincro += Time.deltaTime;
+                    if (segunderoSincro > 6)
+                    {
+                        MixerSonido.GetComponent<ManejaSoundMIX>().estadoEle = 3;
+                        EstadoControlJuego = 2002;
+                    }
                     break;
 
                 case 2070:
-                    EstadoControlJuego = 2071;
+                    //acierto: sigue el mismo jugador
+                    EstadoControlJuego = 2017;
                     break;
 
                 case 2080:
                     ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle = 410;
                     EstadoControlJuego = 2081;
+                    break;
+
+                case 2081:
+                    // The solved word wins the round for the current player. While rounds remain
+                    // a new word comes in (Reiniciavariables(3)) and TipoNextRound2Jug picks who
+                    // starts it: 0 this round's starter, 1 the other one, 2 the roulette (board
+                    // state 36, then 2012 as at the start).
+                    if (ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle == 413)
+                    {
+                        NumPalabrasAcer1J2J += 1 - TurnoActual2jug;
+                        NumPalabrasAcer2J2J += TurnoActual2jug;
+                        NumRondaActual++;
+                        if (NumRondaActual < NumRondas2jug)
+                        {
+                            Reiniciavariables(3);
+                            TurnoActual2jug = (TurnoInicioRonda2jug + TipoNextRound2Jug) % 2;
+                            ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().estadoEle = 14;
+                            if (TipoNextRound2Jug == 2)
+                            {
+                                TurnoActual2jug = -1;
+                                ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().estadoEle = 36;
+                                ObjCamara.GetComponent<CamaraControl>().EstadoCam = 201;
+                            }
+                            EstadoControlJuego = 2012;
+                        }
+                        else
+                        {
+                            EstadoControlJuego = 2051;
+                        }
+                    }
                     break;
 
                 case 998: //fin del tiempo del modo demo
@@ -1279,7 +1338,12 @@ public class ControlJuego : MonoBehaviour
                 segunderoTurno2J = 0;
                 segunderoJPartidaRelax2j1j = 0;
                 segunderoJPartidaRelax2j2j = 0;
+                goto case 3;
 
+            // Type 3 starts a new round of the same two-player game: letters and word only.
+            case 3:
+                ObjManejaLetrasJuego2J[0].GetComponent<ManejaBotonesLetras>().reiniciaBotonesLetras();
+                ObjManejaLetrasJuego2J[1].GetComponent<ManejaBotonesLetras>().reiniciaBotonesLetras();
                 //Elige la palabra
                 Elige_palabra_dic(1); //0=para 1 jugador; 1= para 2 jugadores...
                 PalabraOcultaG_2Jug = "";
@@ -1751,13 +1815,13 @@ public class ControlJuego : MonoBehaviour
             //este caso es por tiempo
             if (cualjugador == 0)
             {
-                ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().actualiza_Marcador2jug(3, "", numFallos2J2J, -1);
                 numFallos2J1J++;
+                ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().actualiza_Marcador2jug(2, "", numFallos2J1J, -1);
             }
             else
             {
-                ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().actualiza_Marcador2jug(3, "", numFallos2J2J, -1);
                 numFallos2J2J++;
+                ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().actualiza_Marcador2jug(3, "", numFallos2J2J, -1);
             }
         }
 
@@ -2169,11 +2233,10 @@ public class ControlJuego : MonoBehaviour
         {
             numElegida = Random.Range(0, numpalabrasDicBusq);
             tmpRetorno = PalabrasFin0[numElegida];
-            if (Idioma == "ES")
-            {
-                tmpRetorno = PalabrasFin1[numElegida];
-            }
-
+        }
+        if (Idioma == "ES")
+        {
+            tmpRetorno = PalabrasFin1[numElegida];
         }
 
 

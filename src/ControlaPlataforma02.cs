@@ -215,6 +215,8 @@ public class ControlaPlataforma02 : MonoBehaviour
                 ObjManejaTizos2.GetComponent<ManejaTTTizos>().estadoEle = 18;
                 ObjHorcasOpc2j[0].GetComponent<MANEJAhorcas2J>().reseteaHorca2J();
                 ObjHorcasOpc2j[1].GetComponent<MANEJAhorcas2J>().reseteaHorca2J();
+                ObjMarcadores[20].GetComponent<ManejaGRUPOwin2JUG>().EstadoEle = 3;
+                ObjMarcadores[21].GetComponent<ManejaGRUPOwin2JUG>().EstadoEle = 3;
                 if (ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().estadoEle != 0)
                 {
                     ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().estadoEle = 4;
@@ -414,8 +416,8 @@ public class ControlaPlataforma02 : MonoBehaviour
                     objMIXGeneral.GetComponent<ManejaSoundMIX>().PlaySonido(6);
                     ObjHorcasOpc2j[4].GetComponent<ControlaTLetraV>().estadoEle = 1;
                     ObjManejaTizos2.GetComponent<ManejaTTTizos>().estadoEle = 20;
-                    // Both gallows are started with 10 as the third argument here, and with 0 in
-                    // case 17 when the word round begins.
+                    // Both gallows are started with 10 as the third argument here, and with each
+                    // player's misses in case 17 when the word round begins.
                     ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(0, ObjControljuego.tipohorca1j, 10, 1);
                     ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().estadoEle = 1;
                     ObjHorcasOpc2j[3].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(1, ObjControljuego.tipohorca2j, 10, 1);
@@ -532,9 +534,9 @@ public class ControlaPlataforma02 : MonoBehaviour
                         // gives 20. Case 18 then waits for 12 or 22, which are these values plus
                         // 2.
                         ObjMarcadores[0].GetComponent<ManejaCartelPalabraO_2J>().estadoEle = (ObjControljuego.TurnoActual2jug + (int)1) * (int)10;
-                        ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(0, ObjControljuego.tipohorca1j, 0, 1);
+                        ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(0, ObjControljuego.tipohorca1j, ObjControljuego.numFallos2J1J, 1);
                         ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().estadoEle = 1;
-                        ObjHorcasOpc2j[3].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(1, ObjControljuego.tipohorca2j, 0, 1);
+                        ObjHorcasOpc2j[3].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(1, ObjControljuego.tipohorca2j, ObjControljuego.numFallos2J2J, 1);
                         ObjHorcasOpc2j[3].GetComponent<ManejaCHorca2Jug>().estadoEle = 1;
                         estadoEle = 18;
                     }
@@ -598,13 +600,13 @@ public class ControlaPlataforma02 : MonoBehaviour
                 estadoEle = 3;
                 break;
             // Cases 21 and 22 put one player's gallows into state 5: 21 for the first player and
-            // 22 for the second.
+            // 22 for the second. The gallows shows that player's misses and blinks the next part.
             case 21:
-                ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().estadoEle = 5;
+                ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(0, ObjControljuego.tipohorca1j, ObjControljuego.numFallos2J1J, 5);
                 estadoEle = 30;
                 break;
             case 22:
-                ObjHorcasOpc2j[3].GetComponent<ManejaCHorca2Jug>().estadoEle = 5;
+                ObjHorcasOpc2j[3].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(1, ObjControljuego.tipohorca2j, ObjControljuego.numFallos2J2J, 5);
                 estadoEle = 30;
                 break;
             case 31:
@@ -624,6 +626,18 @@ public class ControlaPlataforma02 : MonoBehaviour
                 ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_Pizarras2j(5);
                 ObjMarcadores[12].GetComponent<ManejaMarcaFallos2JUG>().actualizaMarcador(ObjControljuego.numFallos2J2J);
                 estadoEle = (int)33;
+                break;
+            // A new round with a random start spins the roulette again, as case 12 does; case 13
+            // reads it.
+            case 36:
+                ObjMarcadores[1].GetComponent<MANEJAruleta>().EstadoEle = 1;
+                estadoEle = 13;
+                break;
+            // End of the game: the win and loss signs of the winner's group (20 player 1, 21
+            // player 2), hidden again in case 4.
+            case 37:
+                ObjMarcadores[20 + ObjControljuego.TurnoActual2jug].GetComponent<ManejaGRUPOwin2JUG>().EstadoEle = 1;
+                estadoEle = 38;
                 break;
             case 34:
                 nombre1jug = ObjControljuego.Nombre1Jug2Jug;
