@@ -1,5 +1,5 @@
 // The two-player board: ControlaPlataforma02 and the signs, gates, gallows, chest, boards and flying
-// letters it drives, plus the two-player win/lost group, pause sign, stage gates and spinning coins.
+// letters it drives (the win/lost groups among them), plus the pause sign, stage gates and spinning coins.
 using UnityEngine;
 
 public static partial class Escena

@@ -512,7 +512,7 @@ public class CONTROLAtodosMENUS : MonoBehaviour
                     estadoEle = 413;
                 }
                 break;
-            // Hides every one-player panel before showing the demo end screens.
+            // Hides the one-player, two-player options and sound panels before showing the demo end screens.
             case 900:
                 ObjCreditsDemo.SetActive(true);
                 Menuses[(int)enumMenu.EligeIdioma].GetComponent<MenejaMENUS>().estadoEle = 3;
@@ -541,6 +541,10 @@ public class CONTROLAtodosMENUS : MonoBehaviour
                 Menuses[(int)enumMenu.DemoGeneral].GetComponent<MenejaMENUS>().estadoEle = 1;
                 Menuses[(int)enumMenu.DemoFin].GetComponent<MenejaMENUS>().estadoEle = 1;
                 Menuses[(int)enumMenu.Frases1Jug].GetComponent<MenejaMENUS>().estadoEle = 3;
+                Menuses[(int)enumMenu.Opc2Part1].GetComponent<MenejaMENUS>().estadoEle = 3;
+                Menuses[(int)enumMenu.Opc2Part2].GetComponent<MenejaMENUS>().estadoEle = 3;
+                Menuses[(int)enumMenu.Opc2Part3].GetComponent<MenejaMENUS>().estadoEle = 3;
+                Menuses[(int)enumMenu.SonidoGen].GetComponent<MenejaMENUS>().estadoEle = 3;
                 estadoEle = 901;
                 break;
             // Keeps sending 1 every frame until a button moves the state on.

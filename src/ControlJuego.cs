@@ -988,6 +988,7 @@ public class ControlJuego : MonoBehaviour
 
                 case 2050: // galardon final, desde la fintura
                     ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle = 410;
+                    ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().estadoEle = 31 + TurnoActual2jug;
                     EstadoControlJuego = 2051;
                     break;
 
@@ -1028,7 +1029,7 @@ public class ControlJuego : MonoBehaviour
                     // The solved word wins the round for the current player. While rounds remain
                     // a new word comes in (Reiniciavariables(3)) and TipoNextRound2Jug picks who
                     // starts it: 0 this round's starter, 1 the other one, 2 the roulette (board
-                    // state 36, then 2012 as at the start).
+                    // state 36 instead of 14); then 2012 goes on as at the start.
                     if (ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle == 413)
                     {
                         NumPalabrasAcer1J2J += 1 - TurnoActual2jug;

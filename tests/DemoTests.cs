@@ -1,72 +1,175 @@
+// Demo end: the hour's countdown from the first menu, the demo-end screen with credits and links,
+// the scenery cycle after it, and the scene's free-standing parts that animate by themselves.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 public class DemoTests : Escenario
 {
-    readonly ITestOutputHelper o;
-    public DemoTests(ITestOutputHelper o) { this.o = o; }
+    const int DemoGeneral = 11, DemoFin = 13;
+    static double reloj;
+    static DemoTests() => Host.FrameEnd += dt => reloj += dt;
+    public DemoTests() => reloj = 0;
 
-    static string Foto(Component c)
+    /// <summary>Lets game time pass a second a frame until the countdown has run out.</summary>
+    static void AgotaDemo()
+    {
+        for (int s = 0; s < 3700 && Juego.EstadoControlJuego != 999; s++) Host.Step(1f);
+        Assert.Equal(999, Juego.EstadoControlJuego);
+    }
+
+    [Fact]
+    public void LaCuentaAtrasEmpiezaEnElPrimerMenuYSeMuestraEnMinutosYSegundos()
+    {
+        Espera(3);
+        Assert.Equal(0f, Juego.segunderoDEMO);
+        EligeIdioma(2);
+        Assert.Equal(3600, Juego.TiempoDemo);
+        Assert.Matches(@"^59:5\d$", Texto(21));
+        while (Juego.TiempoDemo - Mathf.RoundToInt(Juego.segunderoDEMO) > 125) Host.Step(0.5f);
+        Assert.All(new[] { 21, 27, 28 }, i => Assert.Equal("02:05", Texto(i)));
+        SinExcepciones();
+    }
+
+    // 0 stays in the main menu, 6 sound settings, 11 two-player options, 21 a one-player game
+    // with one word solved.
+    [Theory]
+    [InlineData(0)]
+    [InlineData(6)]
+    [InlineData(11)]
+    [InlineData(21)]
+    public void AlAcabarseLaHoraSoloQuedanLosPanelesDeFinDeDemoYLosCreditos(int donde)
+    {
+        EligeIdioma(1);
+        double inicio = reloj - Juego.segunderoDEMO;
+        var creditos = Escena.Busca<MueveScrollCreditos>().transform;
+        Assert.False(creditos.gameObject.activeInHierarchy);
+        string palabra = "";
+        if (donde == 21)
+        {
+            Boton(10);
+            Espera(1);
+            Boton(21);
+            Assert.True(EsperaA(() => Juego.EstadoControlJuego == 4, 20), "the one-player game does not start");
+            palabra = Juego.PalabraElegida2;
+            foreach (char letra in Juego.PalabraElegida1.Distinct())
+                if (Juego.EstadoControlJuego == 4)
+                {
+                    Ejecuta("ControlJuego.lee_botonLetraJ " + (letra == 'Ñ' ? 26 : letra - 'A'));
+                    Espera(1);
+                }
+        }
+        else if (donde > 0)
+        {
+            Boton(donde);
+            Espera(2);
+        }
+        AgotaDemo();
+        Assert.InRange(reloj - inicio, 3600, 3603);
+        Espera(3);
+        Assert.Equal(new[] { DemoGeneral, DemoFin }, Enumerable.Range(0, 29).Where(Visible));
+        Assert.Equal("00:00", Texto(21));
+        Assert.Equal(donde == 21 ? "001" : "000", Texto(22));
+        Assert.Equal(palabra, Texto(23));
+        Assert.Equal(33, Escena.Plataforma1.estadoEle);
+        var camaras = Escena.Lee<GameObject[]>(Escena.Camara, "ListaVCamaras");
+        Assert.Equal(new[] { 15 }, Enumerable.Range(0, camaras.Length).Where(i => camaras[i].activeSelf));
+        float y = creditos.position.y;
+        Espera(1);
+        Assert.True(creditos.position.y > y);
+        SinExcepciones();
+    }
+
+    [Fact]
+    public void TrasElFinDeDemoElEscenarioCambiaCadaVeinteSegundosEnOrden()
+    {
+        EligeIdioma(2);
+        AgotaDemo();
+        Espera(21);
+        var escenarios = Escena.Lee<GameObject[]>(Juego, "ObjEscenarios");
+        int Activo() => Array.FindIndex(escenarios, e => e.activeSelf);
+        var cambios = new List<(double cuando, int cual)>();
+        int ultimo = Activo();
+        for (int f = 0; f < 85 * 60; f++)
+        {
+            Host.Step(1f / 60);
+            if (Activo() != ultimo) cambios.Add((reloj, ultimo = Activo()));
+        }
+        Assert.InRange(cambios.Count, 4, 5);
+        for (int k = 1; k < cambios.Count; k++)
+        {
+            Assert.InRange(cambios[k].cuando - cambios[k - 1].cuando, 19.9, 20.1);
+            Assert.Equal((cambios[k - 1].cual + 1) % escenarios.Length, cambios[k].cual);
+        }
+        SinExcepciones();
+    }
+
+    [Fact]
+    public void LosEnlacesDelFinDeDemoAbrenSusPaginasY300EnseñaElPanelDeDemoUnRato()
+    {
+        EligeIdioma(2);
+        AgotaDemo();
+        Espera(2);
+        foreach (int boton in new[] { 301, 302, 303, 305 }) Boton(boton);
+        var paginas = new[]
+        {
+            "https://www.game-site.example/",
+            "https://studio.example/ahorcado-3d-hangedman-3d",
+            "https://www.game-site.example/demo/",
+            "https://store.steampowered.com/app/STEAM_APP_ID/Ahorcado_3D__Hangedman_3D/",
+        };
+        Assert.Equal(paginas, Application.OpenedURLs);
+        Assert.Equal(paginas.Select(p => "Application.OpenURL " + p), Host.Log.Where(l => l.StartsWith("Application.OpenURL")));
+        Boton(300);
+        Espera(4);
+        Assert.True(Visible(DemoGeneral));
+        Espera(3);
+        Assert.False(Visible(DemoGeneral));
+        Assert.True(Visible(DemoFin));
+        SinExcepciones();
+    }
+
+    /// <summary>What can be seen of a part: place, turn, children shown, light colour, floor texture.</summary>
+    static string Vista(Component c)
     {
         var t = c.transform;
-        var s = t.position + " " + t.eulerAngles;
-        foreach (var h in t.gameObject.GetComponentsInChildren<Transform>()) s += h.gameObject.activeSelf ? "1" : "0";
-        var l = c.GetComponent<Light>(); if (l != null) s += l.color;
-        if (c is DiscoPlataforma) s += Escena.Lee<int>(c, "contadorSuelo");
-        return s;
+        var vista = t.position + " " + t.eulerAngles + " " + c.GetComponent<Light>()?.color + " ";
+        if (c.GetComponent<Renderer>() is Renderer r) vista += Escena.Lee<Dictionary<string, Texture>>(r.material, "textures").GetValueOrDefault("_MainTex")?.name;
+        return vista + string.Concat(c.gameObject.GetComponentsInChildren<Transform>().Select(h => h.gameObject.activeSelf ? '1' : '0'));
     }
 
     [Fact]
-    public void Explora()
+    public void LasPiezasSueltasSeAnimanSolasDuranteMinutosDeJuego()
     {
-        var tipos = "BAJABAJODEMO BajaLogo ControlaTipoHorcaMenu DiscoPlataforma Luztitilea ManejaGRUPOwin2JUG MueveBotonMenuC MueveCAMvideo MueveCartelPausa2J MueveCilindro MueveCompuerta2J MueveLUZtuberida MueveLetra1J MueveRelojFallo MueveScrollCreditos PapelConfetti ParpadeoLuzRojas PerfectoControl PomImagenesTV1J PonChispaFarola1J PonChispasLapara1J PonImgYhorcaOpc1J PonLucesSemaforo1J PonMagiaFarola1J PonVaporFoco1J RotaMoneda2J controlCartelesT".Split(' ');
-        var comps = tipos.SelectMany(n => Escena.Busca(typeof(ControlJuego).Assembly.GetType(n), true)).ToList();
-        var fotos = comps.ToDictionary(c => c, c => new System.Collections.Generic.HashSet<string> { Foto(c) });
-        EligeIdioma(1);
-        for (int s = 0; s < 120; s++) { Espera(1); foreach (var c in comps) fotos[c].Add(Foto(c)); }
-        Boton(10); Espera(2); Boton(21);
-        for (int s = 0; s < 60; s++) { Espera(1); foreach (var c in comps) fotos[c].Add(Foto(c)); }
-        o.WriteLine("estado " + Juego.EstadoControlJuego + " menus " + Menus.estadoEle);
-        foreach (var c in comps) o.WriteLine(c.GetType().Name + " " + c.name + " act=" + c.gameObject.activeInHierarchy + " fotos=" + fotos[c].Count + " path=" + Ruta(c.transform));
-        foreach (var e in Host.Exceptions) o.WriteLine(e.ToString());
+        var tipos = new[]
+        {
+            typeof(BAJABAJODEMO), typeof(BajaLogo), typeof(DiscoPlataforma), typeof(Luztitilea), typeof(MueveCAMvideo),
+            typeof(MueveCilindro), typeof(MueveLUZtuberida), typeof(MueveRelojFallo), typeof(ParpadeoLuzRojas),
+            typeof(PerfectoControl), typeof(PomImagenesTV1J), typeof(PonChispaFarola1J), typeof(PonChispasLapara1J),
+            typeof(PonLucesSemaforo1J), typeof(PonMagiaFarola1J), typeof(PonVaporFoco1J), typeof(RotaMoneda2J),
+            typeof(controlCartelesT),
+        };
+        var piezas = tipos.SelectMany(t => Escena.Busca(t, true)).ToList();
+        Assert.Equal(tipos, piezas.Select(p => p.GetType()).Distinct());
+        var vistas = piezas.ToDictionary(p => p, p => new HashSet<string> { Vista(p) });
+        void Mira(float segundos)
+        {
+            for (float s = 0; s < segundos; s += 0.25f)
+            {
+                Espera(0.25f);
+                foreach (var p in piezas) vistas[p].Add(Vista(p));
+            }
+        }
+        Mira(3);
+        Boton(1);
+        Mira(120);
+        Boton(10);
+        Mira(1);
+        Boton(21);
+        Mira(60);
+        Assert.All(piezas, p => Assert.True(p.gameObject.activeInHierarchy && vistas[p].Count > 1, p.name));
+        SinExcepciones();
     }
-    [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void Explora2(bool juego)
-    {
-        EligeIdioma(1);
-        if (juego) { Boton(10); Espera(2); Boton(21); Assert.True(EsperaA(() => Juego.EstadoControlJuego == 4, 20)); o.WriteLine("palabra " + Juego.PalabraElegida2); }
-        float t = 0;
-        while (Juego.EstadoControlJuego != 999 && t < 4000) { Host.Step(1f); t += 1f; }
-        o.WriteLine("t=" + t + " estado " + Juego.EstadoControlJuego + " menus " + Menus.estadoEle + " txt21=" + Texto(21) + " 22=" + Texto(22) + " 23=" + Texto(23));
-        Espera(3);
-        for (int i = 0; i < 29; i++) o.WriteLine("panel " + i + " vis=" + Visible(i) + " est=" + Escena.Paneles[i].estadoEle + " pos=" + Escena.Paneles[i].transform.position);
-        o.WriteLine("cred " + Escena.Lee<GameObject>(Menus, "ObjCreditsDemo").activeInHierarchy + " cam " + Escena.Camara.EstadoCam + " plat " + Escena.Plataforma1.estadoEle);
-        var esc = Escena.Lee<GameObject[]>(Juego, "ObjEscenarios");
-        string prev = "";
-        for (int s = 0; s < 100; s++) { Espera(1); var a = System.Array.FindIndex(esc, e => e.activeSelf); if (a.ToString() != prev) o.WriteLine("s=" + s + " segG=" + Escena.Lee<float>(Juego, "segunderoG") + " esc=" + a); prev = a.ToString(); }
-        foreach (var e in Host.Exceptions) o.WriteLine(e.ToString());
-    }
-    [Fact]
-    public void Explora3()
-    {
-        EligeIdioma(1);
-        Boton(10); Espera(2); Boton(21); Assert.True(EsperaA(() => Juego.EstadoControlJuego == 4, 20));
-        var w = Juego.PalabraElegida1; o.WriteLine("palabra " + w + " / " + Juego.PalabraElegida2);
-        foreach (var ch in w.Distinct()) { Ejecuta("ControlJuego.lee_botonLetraJ " + (ch == 'Ñ' ? 26 : ch - 'A')); Espera(1.5f); }
-        Espera(10);
-        o.WriteLine("estado " + Juego.EstadoControlJuego + " menus " + Menus.estadoEle + " acert " + Juego.NumPalabrasAcer1JPun);
-        float t = 0;
-        while (Juego.EstadoControlJuego != 999 && t < 4000) { Host.Step(1f); t += 1f; }
-        Espera(3);
-        o.WriteLine("t=" + t + " estado " + Juego.EstadoControlJuego + " menus " + Menus.estadoEle + " txt21=" + Texto(21) + " 22=" + Texto(22) + " 23=" + Texto(23));
-        for (int i = 0; i < 29; i++) if (Visible(i)) o.WriteLine("panel " + i);
-        var cr = Escena.Busca<MueveScrollCreditos>(); o.WriteLine("cred " + cr.transform.position + " " + cr.gameObject.activeInHierarchy);
-        Espera(3); o.WriteLine("cred " + cr.transform.position);
-        foreach (var e in Host.Exceptions) o.WriteLine(e.ToString());
-    }
-    static string Ruta(Transform t) => t.parent == null ? t.name : Ruta(t.parent) + "/" + t.name;
 }
