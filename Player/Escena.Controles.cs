@@ -195,7 +195,8 @@ public static partial class Escena
     {
         var r = Nuevo<MueveRelojPista>(nombre);
         Pon(r, "ObjControljuego", Juego.gameObject);
-        Pon(r, "tiempoTPistaTotal", 1.5f);
+        r.tiempoRecuPistaTime = 5f;
+        r.tiempoRecuPistaSinTime = 5f;
         Completa(r, ("ObjGrupoRelojPista", 6), ("TMP_Textos_Gen", 3));
         return r;
     }

@@ -1027,9 +1027,10 @@ public class ControlJuego : MonoBehaviour
 
                 case 2081:
                     // The solved word wins the round for the current player. While rounds remain
-                    // a new word comes in (Reiniciavariables(3)) and TipoNextRound2Jug picks who
-                    // starts it: 0 this round's starter, 1 the other one, 2 the roulette (board
-                    // state 36 instead of 14); then 2012 goes on as at the start.
+                    // a new word comes in (Reiniciavariables(3)) with a new turn, and
+                    // TipoNextRound2Jug picks who starts it: 0 this round's starter, 1 the other
+                    // one, 2 the roulette (board state 36 instead of 14); then 2012 goes on as at
+                    // the start.
                     if (ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle == 413)
                     {
                         NumPalabrasAcer1J2J += 1 - TurnoActual2jug;
@@ -1038,6 +1039,7 @@ public class ControlJuego : MonoBehaviour
                         if (NumRondaActual < NumRondas2jug)
                         {
                             Reiniciavariables(3);
+                            NumTurnoJ2j++;
                             TurnoActual2jug = (TurnoInicioRonda2jug + TipoNextRound2Jug) % 2;
                             ObjControlPlataformas[1].GetComponent<ControlaPlataforma02>().estadoEle = 14;
                             if (TipoNextRound2Jug == 2)
@@ -1106,10 +1108,10 @@ public class ControlJuego : MonoBehaviour
             }
 
 
-            // The demo countdown runs in every state above 0 except 998 and 999, so it keeps
-            // counting through menus and both game modes. Once the remaining seconds drop below
-            // zero, the game jumps to the demo-end state.
-            if (EstadoControlJuego > 0 && EstadoControlJuego != 998 && EstadoControlJuego != 999)
+            // The demo countdown runs in every state above 0 except 998, 999 and the 6666 that
+            // Escape has just set, so it keeps counting through menus and both game modes. Once
+            // the remaining seconds drop below zero, the game jumps to the demo-end state.
+            if (EstadoControlJuego > 0 && EstadoControlJuego != 998 && EstadoControlJuego != 999 && EstadoControlJuego != 6666)
             {
                 segunderoDEMO += Time.deltaTime;
                 // Remaining demo seconds. For example, TiempoDemo 3600 with segunderoDEMO 3475.4
@@ -1248,7 +1250,7 @@ public class ControlJuego : MonoBehaviour
                 Obj_BotonPistas[IncIdioma].GetComponent<MueveRelojPista>().estadoEle = 0;
                 Obj_BotonPistas[IncIdioma].GetComponent<MueveRelojPista>().comprueba_Pistas();
 
-                ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().Actualiza_TEXTOS_TMP(3, PalabraOcultaG);
+                ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().Actualiza_TEXTOS_TMP(3, Idioma == "ES" ? PalabraOcultaG2 : PalabraOcultaG);
 
                 ObjCartelPalabra1J.GetComponent<ManejaCartelPalabraO>().ReseteaCartel(PalabraOcultaG.Length);
 
@@ -1303,7 +1305,7 @@ public class ControlJuego : MonoBehaviour
                 Obj_BotonPistas[IncIdioma].GetComponent<MueveRelojPista>().comprueba_Pistas();
 
 
-                ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().Actualiza_TEXTOS_TMP(3, PalabraOcultaG);
+                ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().Actualiza_TEXTOS_TMP(3, Idioma == "ES" ? PalabraOcultaG2 : PalabraOcultaG);
 
                 ObjCartelPalabra1J.GetComponent<ManejaCartelPalabraO>().ReseteaCartel(PalabraOcultaG.Length);
 

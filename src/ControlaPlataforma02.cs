@@ -489,6 +489,11 @@ public class ControlaPlataforma02 : MonoBehaviour
                 nombre2jug = ObjControljuego.Nombre2Jug2Jug;
                 ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_nombrejug(nombre1jug, nombre2jug, ObjControljuego.TurnoActual2jug);
                 ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_Pizarras2j(3);
+                // Every round, the first included, starts here: the words-solved and round signs
+                // show the current counts, as case 10 sets them.
+                ObjMarcadores[4].GetComponent<MueveCartelNTurno2J>().Actualiza_NPMarcador(ObjControljuego.NumPalabrasAcer1J2J);
+                ObjMarcadores[5].GetComponent<MueveCartelNTurno2J>().Actualiza_NPMarcador(ObjControljuego.NumPalabrasAcer2J2J);
+                ObjMarcadores[8].GetComponent<MueveCartelNturnosGeneral>().Actualiza_NPMarcador(ObjControljuego.NumRondaActual + 1, ObjControljuego.NumRondas2jug);
 
                 // Goes to state 15, which this switch does not handle. Something outside this
                 // class must set 16 to begin the word round.
@@ -627,10 +632,12 @@ public class ControlaPlataforma02 : MonoBehaviour
                 ObjMarcadores[12].GetComponent<ManejaMarcaFallos2JUG>().actualizaMarcador(ObjControljuego.numFallos2J2J);
                 estadoEle = (int)33;
                 break;
-            // A new round with a random start spins the roulette again, as case 12 does; case 13
-            // reads it.
+            // A new round with a random start spins the roulette again with the drawing message,
+            // as case 12 does; case 13 reads it.
             case 36:
                 ObjMarcadores[1].GetComponent<MANEJAruleta>().EstadoEle = 1;
+                ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_nombrejug(nombre1jug, nombre2jug, 0);
+                ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_Pizarras2j(2);
                 estadoEle = 13;
                 break;
             // End of the game: the win and loss signs of the winner's group (20 player 1, 21

@@ -8,7 +8,7 @@ using Xunit;
 
 public class DemoTests : Escenario
 {
-    const int DemoGeneral = 11, DemoFin = 13;
+    const int DemoGeneral = 11, DemoFin = 13, SalirSNMEsc = 26;
     static double reloj;
     static DemoTests() => Host.FrameEnd += dt => reloj += dt;
     public DemoTests() => reloj = 0;
@@ -128,6 +128,25 @@ public class DemoTests : Escenario
         Espera(3);
         Assert.False(Visible(DemoGeneral));
         Assert.True(Visible(DemoFin));
+        SinExcepciones();
+    }
+
+    [Fact]
+    public void EscapeEnElFinDeDemoAbreElDialogoDeSalirQueVuelveAlFinDeDemoOSale()
+    {
+        EligeIdioma(1);
+        AgotaDemo();
+        Espera(2);
+        Ejecuta("escape");
+        Assert.True(EsperaA(() => Visible(SalirSNMEsc), 5));
+        Assert.Equal((6667, 6666), (Juego.EstadoControlJuego, Menus.estadoEle));
+        Boton(6667);
+        Assert.True(EsperaA(() => Juego.EstadoControlJuego == 999 && Menus.estadoEle == 901, 5));
+        Ejecuta("escape");
+        Espera(1);
+        Boton(6666);
+        Espera(1);
+        Assert.True(Application.QuitRequested);
         SinExcepciones();
     }
 

@@ -231,6 +231,28 @@ public class DosJugadoresTests : Escenario
         SinExcepciones();
     }
 
+    /// <summary>The three digits that a sign lights, ten objects a place.</summary>
+    static string Cifras(Component cartel, string campo) =>
+        string.Concat(Enumerable.Range(0, 3).Select(i => System.Array.FindIndex(Escena.Lee<GameObject[]>(cartel, campo), 10 * i, 10, o => o.activeSelf) - 10 * i));
+
+    [Fact]
+    public void LaNuevaRondaEsUnTurnoNuevoSorteaConSuMensajeYPoneLosCartelesAlDia()
+    {
+        Empieza(1, Relax, 220, 232);
+        Letra(false);
+        Assert.True(EsperaA(Jugando, 10));
+        Resuelve();
+        var pizarra = Escena.Lee<GameObject[]>(Marcador(22).GetComponent<ControlPizarrasGen2jug>(), "objPizarras")[0];
+        Assert.True(EsperaA(() => Escena.Plataforma2.estadoEle == 13, 30));
+        Assert.Equal("SORTEANDO TURNO", Escena.Lee<TextMeshPro[]>(pizarra.GetComponent<ManejaPizarra2Jug>(), "refTextosPizarra")[2].text);
+        Assert.True(EsperaA(Jugando, 30));
+        Assert.Equal("TURNO NÚMERO: 3.", Texto2J(20));
+        Assert.Equal(("000", "001"), (Cifras(Marcador(4).GetComponent<MueveCartelNTurno2J>(), "CifrasNpMarca"), Cifras(Marcador(5).GetComponent<MueveCartelNTurno2J>(), "CifrasNpMarca")));
+        var rondas = Marcador(8).GetComponent<MueveCartelNturnosGeneral>();
+        Assert.Equal(("002", "003"), (Cifras(rondas, "CifrasNpMarca1"), Cifras(rondas, "CifrasNpMarca2")));
+        SinExcepciones();
+    }
+
     [Fact]
     public void ElDecimoFalloAcabaLaPartida()
     {

@@ -84,6 +84,22 @@ public class UnJugadorTests : Escenario
     }
 
     [Fact]
+    public void ElPrimerTableroDeUnaPalabraConAcentosLosMuestra()
+    {
+        Juega();
+        for (int n = 0; n < 30 && Juego.PalabraElegida2 == Juego.PalabraElegida1; n++)
+        {
+            Resuelve();
+            Assert.True(EsperaA(() => Visible(Win1JugGeneral), 15));
+            Boton(41);
+            Assert.True(EsperaA(() => Juego.EstadoControlJuego == 4, 20));
+        }
+        Assert.NotEqual(Juego.PalabraElegida1, Juego.PalabraElegida2);
+        Assert.Equal(Juego.PalabraOcultaG2, Texto(4));
+        SinExcepciones();
+    }
+
+    [Fact]
     public void LaPistaEnRelaxGastaUnaPistaYDescubreUnaLetra()
     {
         Juega();
@@ -93,6 +109,22 @@ public class UnJugadorTests : Escenario
         Assert.Equal(0, Juego.NumPistasRelax);
         Assert.True(Juego.PalabraOcultaG.Count(c => c == '-') < ocultas);
         Assert.Equal(0, Juego.numFallos);
+        SinExcepciones();
+    }
+
+    [Fact]
+    public void ElRelojDeLaPistaCuentaAtrasYLuegoMuestraQueVencio()
+    {
+        EligeIdioma(1);
+        Boton(10);
+        Espera(1);
+        Boton(21);
+        var reloj = Escena.Lee<GameObject[]>(Juego, "Obj_BotonPistas")[0].GetComponent<MueveRelojPista>();
+        Assert.True(EsperaA(() => reloj.estadoEle == 3, 5));
+        Espera(1);
+        Assert.InRange(float.Parse(Escena.Lee<TMPro.TextMeshProUGUI[]>(reloj, "TMP_Textos_Gen")[0].text), 1f, 10f);
+        Assert.True(EsperaA(() => reloj.estadoEle == 5, 10));
+        Assert.True(Escena.Lee<GameObject[]>(reloj, "ObjGrupoRelojPista")[2].activeSelf);
         SinExcepciones();
     }
 
