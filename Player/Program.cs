@@ -51,7 +51,7 @@ public static class Program
                                   "  type Field i text     type text into CONTROLAtodosMENUS.Field[i] (a name input)\n" +
                                   "  escape                press and release Escape\n" +
                                   "  wait seconds          let game time pass\n" +
-                                  "  screen                print the texts on screen and the game states\n" +
+                                  "  screen                print the texts on screen, the panels in view and the game states\n" +
                                   "  quit");
                 return true;
             case "quit": return false;
@@ -95,12 +95,13 @@ public static class Program
         for (int n = Mathf.RoundToInt(seconds / Frame); n > 0 && !Application.QuitRequested; n--) Host.Step(Frame);
     }
 
-    /// <summary>The non-empty texts of active TextMeshPro objects, and the main state machines.</summary>
+    /// <summary>The non-empty texts of active TextMeshPro objects, the menu panels in view, and the main state machines.</summary>
     public static string Screen()
     {
         var texts = Escena.Busca(typeof(TMP_Text), todos: true).Cast<TMP_Text>()
             .Where(t => t.gameObject.activeInHierarchy && !string.IsNullOrWhiteSpace(t.text));
         return string.Concat(texts.Select(t => "  " + t.name + ": " + t.text.Replace("\n", " / ") + "\n")) +
+               "  panels: " + string.Join(", ", Escena.PanelesVisibles()) + "\n" +
                $"  [ControlJuego {Escena.Juego.EstadoControlJuego}, menus {Escena.Menus.estadoEle}, demo left {Escena.Juego.TiempoDemo - Escena.Juego.segunderoDEMO:0}s]\n";
     }
 }

@@ -51,9 +51,7 @@ public abstract class Escenario
 
     protected static string Texto(int indice) => Escena.Lee<TextMeshProUGUI[]>(Menus, "TMP_Textos_GENERAL")[indice].text;
 
-    /// <summary>Whether a menu panel stands at its shown place (a hidden one waits far above or below).</summary>
-    protected static bool Visible(int panel) =>
-        Vector3.Distance(Escena.Paneles[panel].transform.position, Escena.Lee<Vector3>(Escena.Paneles[panel], "posicioninicial")) < 1f;
+    protected static bool Visible(int panel) => Escena.Visible(panel);
 
     protected static void SinExcepciones() =>
         Assert.True(Host.Exceptions.Count == 0, string.Join("\n", Host.Exceptions.Select(e => e.ToString())));

@@ -88,7 +88,7 @@ namespace MelenitasDev.SoundsGood
 
         public static void StopAll()
         {
-            foreach (var p in players) p.Playing = false;
+            foreach (var p in players) p.Stop();
         }
 
         /// <summary>The clips playing now (not SoundsGood API: for the host and tests to see).</summary>
