@@ -45,8 +45,8 @@ public static partial class Escena
             var cartel = Nuevo<MueveCartelPuntuacion>(nombre, carteles, sitio);
             Pon(cartel, "OControlJuego", Juego);
             Pon(cartel, "TiempoDesplCartel", 1f);
-            // Digit templates laid out in the sign, hidden: the code copies Numeros[d] for digit d
-            // and puts the i-th digit from the left at Numeros[9 - i]'s spot.
+            // Digit templates in the sign, hidden: the code copies Numeros[d] for digit d and puts
+            // the i-th digit from the left at PosNumeros[10 - i].
             var numeros = new GameObject[10];
             for (int i = 0; i < numeros.Length; i++)
             {

@@ -85,7 +85,7 @@ public static partial class Escena
         // ---- [1] roulette ----
         var ruleta = Nuevo<MANEJAruleta>("Ruleta2J", tablero);
         var flecha = Nuevo<MueveFLECHAruleta>("FlechaRuleta", ruleta.transform);
-        Pon(flecha, "VelocAngulo", 12f); // degrees per frame: under the 20-degree stop windows
+        Pon(flecha, "VelocAngulo", 720f); // degrees a second: 12 a frame, under the 20-degree stop windows
         Completa(flecha, ("LucesRul", 3));
         Pon(ruleta, "FlechaRuleta", flecha);
         Pon(ruleta, "objMIXGeneral", Sonido);

@@ -2031,8 +2031,9 @@ public class CONTROLAtodosMENUS : MonoBehaviour
     }
 
     /// <summary>
-    /// The translation is received in a callback, and the string returned is whatever salida holds
-    /// when the method returns. If there are several results, the last one is kept.
+    /// The translation is received in a callback, which also stores it in palabra_traducida, since
+    /// the string returned is whatever salida holds when the method returns. If there are several
+    /// results, the last one is kept.
     /// </summary>
     public string Traduce(string entrada)
     {
@@ -2042,7 +2043,7 @@ public class CONTROLAtodosMENUS : MonoBehaviour
         {
             foreach (var result in results)
             {
-                salida = result.translated;
+                salida = palabra_traducida = result.translated;
             }
         });
        

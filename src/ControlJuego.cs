@@ -2290,16 +2290,16 @@ public class ControlJuego : MonoBehaviour
 
         if (Idioma == "ES")
         {
-            numpalabrasDic = longDic[0];
+            numpalabrasDic = longDic[0] + longDic[2];
         }
         else
         {
-            numpalabrasDic = longDic[1];
+            numpalabrasDic = longDic[1] + longDic[3];
         }
 
 
-        // The word arrays are sized from longDic, so each file must not hold more accepted lines
-        // than that count.
+        // The word arrays are sized from longDic, the most-used words and the rest, so each file
+        // must not hold more accepted lines than that count.
         PalabrasFin0 = new string[numpalabrasDic];
         if (Idioma == "ES")
         {

@@ -171,8 +171,9 @@ public class ControlNewMiniJuego : MonoBehaviour
                 ObjRecalculando.GetComponent<MueveRecalculando>().estadoEle = 1;
                 segundero = 0f;
                 // The gallows shown for the gap error is faded back before the recalculating
-                // screen runs.
+                // screen runs, and any confetti of a won board goes too.
                 ObjMiniHorcas[objControlJuego.GetComponent<ControlJuego>().tipohorca].GetComponent<MueveNewMiniHorca1J>().estadoEle = 5;
+                ObjConfetti.SetActive(false);
                 estadoEle = -4;
                 break;
 
@@ -487,12 +488,11 @@ public class ControlNewMiniJuego : MonoBehaviour
 
             estadoEle = -1;  //  saldremos y elemento se pondra a recalc!!...
         }
-        else
+        else if (estadoBoton[numBoton] == 0 && !(estadoEle == 4 && numBoton == valorBotonP[0]))
         {
             botonPulsado = numBoton;
             // A press in any state other than 2 or 4 still counts and plays a sound, but it is not
-            // used as a pick. A press on an already matched tile is accepted the same as any
-            // other.
+            // used as a pick. Nor is a press on an already matched tile or on the first pick again.
             switch (estadoEle)
             {
 

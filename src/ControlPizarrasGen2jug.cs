@@ -176,7 +176,8 @@ public class ControlPizarrasGen2jug : MonoBehaviour
 
             case 5:  //   acierto siguiente turno                                                  
                 
-                // This uses the same tables as the miss case, so a hit shows the same text.
+                // Board state 32, the second player's miss, sends this one, so it shows the miss
+                // tables as message 4 does for the first player.
                 if (inc_idioma == 0)
                     Pasatextos(lineasPizarras_ES05);
                 else

@@ -76,8 +76,8 @@ public class MANEJAhorcas2J : MonoBehaviour
             Horcas2j[nn].GetComponent<PonHorcaMenu2J>().estadoEle = 8;
             Horcas2j[nn].GetComponent<MueveHorca2JOpc>().estadoEle = 0;
         }
-        // EstadoEle is left as it is, so calling this while in state 1 or 2 makes Update index
-        // with -1.
+        // Back to idle as well, so a wait in state 1 or 2 never indexes with -1.
         ultimo_valor = -1;
+        EstadoEle = 0;
     }
 }

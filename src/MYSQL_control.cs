@@ -41,6 +41,12 @@ public class MYSQL_control : MonoBehaviour
         
     }
 
+    // Closing the connection also closes a reader left open by an exception.
+    void OnDestroy()
+    {
+        con.Close();
+    }
+
 
     public string GetConnectionState()
     {

@@ -2,8 +2,8 @@ using UnityEngine;
 using DG.Tweening;
 
 /// <summary>
-/// Chest state machine driven by estadoEle; callers set 1, 5, 10, 11, 13, 30 or 32 and wait for it
-/// to settle at 4 before the next request.
+/// Chest state machine driven by estadoEle; callers set 1, 10, 11, 13, 30 or 32 and wait for it
+/// to settle at 4 before the next request, and 5 sinks it back to idle 0.
 /// </summary>
 public class ManejaBaulMonedasBote : MonoBehaviour
 {

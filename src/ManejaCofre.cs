@@ -40,11 +40,9 @@ public class ManejaCofre : MonoBehaviour
             case 3:
                 break;
             case 4:
-                // This goes to state 2, which ends in 3, so state 5, which would return to 0, is
-                // never reached from here.
                 objTapaYOtros[0].transform.DORotate(new Vector3(0, -140.0f, 0.0f), tiempoDesplTapa, RotateMode.Fast);
                 segundero = 0.0f;
-                estadoEle = 2;
+                estadoEle = 5;
                 break;
             case 5:
                 segundero += Time.deltaTime;

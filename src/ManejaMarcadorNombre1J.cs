@@ -69,14 +69,11 @@ public class ManejaMarcadorNombre1J : MonoBehaviour {
                                 letrasNombreP[i] = Instantiate(letrasNombreABC[j], posicionesletras[i].transform.position, posicionesletras[i].transform.rotation);
                                 letrasNombreP[i].transform.SetParent(CartelPapito.transform);
                             }
-                            // This check sits inside the j loop, so a matching character gets a
-                            // new tile on every pass over j and only the last one stays referenced
-                            // in letrasNombreP.
-                            if (NombreJug1I[i] == 209)
-                            {
-                                letrasNombreP[i] = Instantiate(letrasNombreABC[26], posicionesletras[i].transform.position, posicionesletras[i].transform.rotation);
-                                letrasNombreP[i].transform.SetParent(CartelPapito.transform);
-                            }
+                        }
+                        if (NombreJug1I[i] == 209)
+                        {
+                            letrasNombreP[i] = Instantiate(letrasNombreABC[26], posicionesletras[i].transform.position, posicionesletras[i].transform.rotation);
+                            letrasNombreP[i].transform.SetParent(CartelPapito.transform);
                         }
                     }
                 }

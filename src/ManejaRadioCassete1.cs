@@ -110,8 +110,10 @@ public class ManejaRadioCassete1 : MonoBehaviour
                 SiSonidosJuego = ObjControlJuego.GetComponent<ControlJuego>().SiSonidosJuego;
                 SiConSonidoLet = ObjControlJuego.GetComponent<ControlJuego>().SiSonidoLetras;
                 // General sound gates every channel: when it is off all four channels are cleared
-                // and the speakers stop, whatever the other flags say.
+                // and the speakers stop, whatever the other flags say; when it is on they move.
                 if (SiConSonidoG){
+                    Obj_Cassete[1].GetComponent<MueveAltavox>().EstadoEle = true;
+                    Obj_Cassete[2].GetComponent<MueveAltavox>().EstadoEle = true;
                     segundero += Time.deltaTime;
                     // Bars change once per TiempoCambioBarra seconds, not every frame; e.g. with
                     // 0.2 the values jump about five times a second.

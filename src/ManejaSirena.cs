@@ -36,6 +36,7 @@ public class ManejaSirena : MonoBehaviour
         case 1:
             objSirenas[0].SetActive(true);
             objSirenas[1].SetActive(false);
+            QuitaYPon = true;
             objSirenas[2].GetComponent<MueveSirenaRotando>().EstadoEle = 1;
             segundero = 0f;
             estadoEle = 2;

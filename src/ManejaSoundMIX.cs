@@ -266,8 +266,8 @@ public class ManejaSoundMIX : MonoBehaviour
 
 
     /// <summary>
-    /// Stops only the current language's array, so a Spanish-only sound at 26 stays playing if the
-    /// language is English.
+    /// Stops the current language's sound; index 26 is always the Spanish one, as PlaySonidoLetras
+    /// plays it.
     /// </summary>
     public void StopSonidoLetras(int cual)
     {
@@ -278,7 +278,7 @@ public class ManejaSoundMIX : MonoBehaviour
         {
             if (SiConSonidoLet)
             {
-                if (idioma == "ES")
+                if (idioma == "ES" || cual == 26)
                 {
                     SonidoGrupoLetras_ES[cual].SetOutput(Output.Voice).Stop();
                 }

@@ -88,7 +88,7 @@ public class MueveCartelPuntuacion : MonoBehaviour
                         // repeated redraws don't pile up copies under CartelPapito.
                         Destroy(Cifras[i]);
 
-                        Cifras[i] = Instantiate<GameObject>(Numeros[CifrasTexto[i] - '0'], Numeros[9-i].transform.position, Numeros[i].transform.rotation);
+                        Cifras[i] = Instantiate<GameObject>(Numeros[CifrasTexto[i] - '0'], PosNumeros[10-i].transform.position, Numeros[CifrasTexto[i] - '0'].transform.rotation);
                         Cifras[i].SetActive(true);
 
                         Cifras[i].transform.SetParent(CartelPapito.transform);
@@ -107,7 +107,7 @@ public class MueveCartelPuntuacion : MonoBehaviour
                     {
                         Destroy(Cifras[i]);
 
-                        Cifras[i] = Instantiate<GameObject>(Numeros[CifrasTexto[i] - '0'], Numeros[9-i].transform.position, Numeros[i].transform.rotation);
+                        Cifras[i] = Instantiate<GameObject>(Numeros[CifrasTexto[i] - '0'], PosNumeros[10-i].transform.position, Numeros[CifrasTexto[i] - '0'].transform.rotation);
                         Cifras[i].SetActive(true);
 
                         Cifras[i].transform.SetParent(CartelPapito.transform);
@@ -198,7 +198,7 @@ public class MueveCartelPuntuacion : MonoBehaviour
     /// </summary>
     private void creaCifra(int ccN,string CifrasTexto)
     {
-        if(Cifras[ccN].gameObject != null)
+        if(Cifras[ccN] != null)
         {
             Destroy(Cifras[ccN].gameObject);//se eliman las cifras anteriors
             Cifras[ccN] = Instantiate<GameObject>(Numeros[CifrasTexto[ccN] - '0']);

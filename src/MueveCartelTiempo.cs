@@ -73,8 +73,8 @@ public class MueveCartelTiempo : MonoBehaviour
             break;
 
             case 3: //actualiza cartel
-                // Everything below runs only on frames where tiempoJuego1J differs from the last
-                // value seen.
+                // The digits are redrawn only on frames where tiempoJuego1J differs from the last
+                // value seen; the sirens below blink on every frame.
                 if(Ultimovalor != OControJuego.GetComponent<ControlJuego>().tiempoJuego1J) //si cambia el valor del tiempo se actualiza
                 {
                     Ultimovalor = OControJuego.GetComponent<ControlJuego>().tiempoJuego1J;
@@ -92,6 +92,7 @@ public class MueveCartelTiempo : MonoBehaviour
                         ObjCifras[10+((Ultimovalor / 10) % 10)].SetActive(true);// enciende la cifra que representa al valor
                         ObjCifras[20 + ((Ultimovalor / 100) % 10)].SetActive(true);// enciende la cifra que representa al valor
                     }
+                }
 
                     // Siren slots 0/2 are the idle look and 1/3 the alarm look. Slots 4 and 5
                     // carry MueveSirenaRotando and are started only from state 0, so a running
@@ -142,7 +143,6 @@ public class MueveCartelTiempo : MonoBehaviour
                         Sirenas[4].GetComponent<MueveSirenaRotando>().EstadoEle = 3;
                         Sirenas[5].GetComponent<MueveSirenaRotando>().EstadoEle = 3;
                     }
-                }
             break;
 
             case 4: //baja la posicion del cartel

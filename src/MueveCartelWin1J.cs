@@ -73,7 +73,7 @@ public class MueveCartelWin1J : MonoBehaviour
                              segundero=0;
                                     EstadoEle=5;  break;
               case 5:segundero+=Time.deltaTime;  if(segundero>TiempoDesplCartel)
-                    { transform.position=PosicionFinalApar; Confetti.SetActive(true);  EstadoEle=0;} break;
+                    { transform.position=PosicionFinalApar; Confetti.SetActive(false);  EstadoEle=0;} break;
          }
     }
     //============================

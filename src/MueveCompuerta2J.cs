@@ -41,14 +41,12 @@ public class MueveCompuerta2J : MonoBehaviour
         transform.DOMove(PosFinder, TiempDespComp);
       }else{
         transform.DOMove(PosFinizq, TiempDespComp);
-        } estadoEle=4; break;
+        } segundero=0; estadoEle=4; break;
 
        case 4:     segundero+=Time.deltaTime;  if(segundero>TiempDespComp){estadoEle=3;} break;
 
-       // segundero is not reset here or in case 2, so later waits start from the total left over
-       // from earlier ones.
        case 5:    transform.DOMove(PosicionInicial, TiempDespComp);
-             estadoEle=6; break;
+             segundero=0; estadoEle=6; break;
        case 6: segundero+=Time.deltaTime; if(segundero>TiempDespComp){estadoEle=1;} break;
       }
     }

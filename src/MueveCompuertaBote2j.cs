@@ -50,9 +50,7 @@ public class MueveCompuertaBote2j : MonoBehaviour
 
           case 4://baja
                    transform.DOMove(PosicionesCompuerta[0], TiempoDesplCompuerta);
-                        // Closing reuses wait state 2, which ends in 3, so state 5 is never
-                        // reached from here.
-                        segundero=0;  estadoEle=2;  break;
+                        segundero=0;  estadoEle=5;  break;
           case 5: segundero+=Time.deltaTime; if(segundero>TiempoDesplCompuerta){estadoEle=0;} break;
 
         }

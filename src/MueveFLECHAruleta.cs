@@ -28,7 +28,7 @@ float PosAngEuler;
     {
           switch(EstadoEle)
         {  case 1: //Gira
-                    PosAngEuler+=VelocAngulo+Time.deltaTime;
+                    PosAngEuler+=VelocAngulo*Time.deltaTime;
 
                   // Keeps the angle in 0-360 so the stop windows and the half-turn light test
                   // work.
@@ -44,7 +44,7 @@ float PosAngEuler;
               break;
   //se para en 90
            case 2://gira
-                       PosAngEuler+=VelocAngulo+Time.deltaTime;
+                       PosAngEuler+=VelocAngulo*Time.deltaTime;
 
                      if(PosAngEuler>360){PosAngEuler%=360;}
                      if(PosAngEuler<0){PosAngEuler=(PosAngEuler+360)%360;}
@@ -60,7 +60,7 @@ float PosAngEuler;
                    break;
 //se para en 270
            case 4://gira
-                       PosAngEuler+=VelocAngulo+Time.deltaTime;
+                       PosAngEuler+=VelocAngulo*Time.deltaTime;
 
                      if(PosAngEuler>360){PosAngEuler%=360;}
                      if(PosAngEuler<0){PosAngEuler=(PosAngEuler+360)%360;}

@@ -117,11 +117,11 @@ public class MueveHorca2Jug : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the count changes here; visibility is left to the blinking state, which reads
-    /// EstadoHorca.
+    /// The count changes and the parts up to it are shown again, so a part that was blinking stays
+    /// shown; the blinking state reads EstadoHorca for the next part.
     /// </summary>
     public void Actualiza_horcaInGame(int num_estadoHorcIG){
-        EstadoHorca=num_estadoHorcIG;
+        Actualiza_horca(num_estadoHorcIG);
     }
 
     

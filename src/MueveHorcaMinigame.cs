@@ -64,9 +64,8 @@ public class MueveHorcaMinigame : MonoBehaviour
                 }
                 else
                 {
-                    // After rising it snaps to posini, then state 0 moves it straight back up 15
-                    // units on the next frame.
-                    transform.position = posini;
+                    // After rising it snaps to its raised spot, where state 0 keeps it.
+                    transform.position = new Vector3(posini.x, posini.y + 15f ,posini.z);
                     EstadoEle =0;
                 }
             break;

@@ -52,16 +52,15 @@ public class MueveLetraAcertada : MonoBehaviour
                 break;
 
                 case 2:
-                    // A near-instant tween to the start position, followed by the real move. The
-                    // wait in state 3 adds 0.002 s to cover both.
-                    transform.DOMove(posLetras[0], 0.001f);
+                    // The letter is put at the start position, then the real move starts from there
+                    // with a fresh timer.
+                    transform.position = posLetras[0];
                     transform.DOMove(posLetras[1], tiempoDespl);
+                    segundero=0f;
                     EstadoEle=3;
                 break;
 
                 case 3:
-                    // segundero is only reset in Start, so a second move in the same instance
-                    // counts on from the old total.
                     segundero+=Time.deltaTime;
                     if(segundero> tiempoDespl+0.002f)
                     {

@@ -86,9 +86,7 @@ public class PonLetrasGenWin2jug : MonoBehaviour
             }
             else if (palabraWin2j[lind] >= 'A' && palabraWin2j[lind] <= 'Z')
             {
-                // The rotation comes from the prefab at the letter's position in the word rather
-                // than the letter's own prefab.
-                objLetraF2j[lind] = Instantiate(objPFLetras2j[palabraWin2j[lind] - 65], PosActualMarcadorLetra[lind].transform.position, objPFLetras2j[lind].transform.rotation);
+                objLetraF2j[lind] = Instantiate(objPFLetras2j[palabraWin2j[lind] - 65], PosActualMarcadorLetra[lind].transform.position, objPFLetras2j[palabraWin2j[lind] - 65].transform.rotation);
                 objLetraF2j[lind].transform.SetParent(Papito2j.transform);
                 objLetraF2j[lind].transform.position = PosActualMarcadorLetra[lind].transform.position;
                 objLetraF2j[lind].SetActive(true);

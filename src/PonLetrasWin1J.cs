@@ -94,7 +94,7 @@ public class PonLetrasWin1J : MonoBehaviour
             }
             else if (palabraWin1j[lind] >= 'A' && palabraWin1j[lind] <= 'Z')
             {
-                objLetraF[lind] = Instantiate(objPFLetras[palabraWin1j[lind] - 65], PosIniLetras[0] + new Vector3(lind * separaLetras, 0.0f, 0.0f), objPFLetras[lind].transform.rotation);
+                objLetraF[lind] = Instantiate(objPFLetras[palabraWin1j[lind] - 65], PosIniLetras[0] + new Vector3(lind * separaLetras, 0.0f, 0.0f), objPFLetras[palabraWin1j[lind] - 65].transform.rotation);
             }
 
             // A character outside A to Z and Ñ leaves this slot null and throws here.

@@ -44,7 +44,7 @@ public class PonVaporFoco1J : MonoBehaviour
                 {
                     VaporFoco[1].SetActive(false);
                 }
-                else if (Random.Range(0, 2) < .7f)
+                else if (Random.Range(0f, 1f) < .7f)
                 {
                     VaporFoco[1].SetActive(true);
                 }

@@ -97,6 +97,18 @@ public class DosJugadoresTests : Escenario
         SinExcepciones();
     }
 
+    [Fact]
+    public void VolverAlMenuMientrasCambiaLaHorcaNoRompeNada()
+    {
+        EligeIdioma(1);
+        Boton(11);
+        Assert.True(EsperaA(() => Juego.EstadoControlJuego == 2006));
+        Boton(204);
+        Boton(12);
+        Assert.True(EsperaA(() => Juego.EstadoControlJuego == 1 && Visible(Principal), 20));
+        SinExcepciones();
+    }
+
     [Theory]
     [InlineData(220, 0)]
     [InlineData(221, 1)]

@@ -88,6 +88,23 @@ public class MinijuegosTests : Escenario
     }
 
     [Fact]
+    public void LaMismaCasillaDosVecesOUnaParejaYaHechaNoCuentan()
+    {
+        GanaPalabra();
+        AbreNuevo();
+        var pareja = Casillas(0);
+        Pulsa(pareja[0], pareja[0]);
+        Espera(1);
+        Assert.Equal(0, Juego.NumParejas);
+        Pulsa(pareja[1]);
+        Assert.True(EsperaA(() => Nuevo.estadoEle == 2, 5));
+        Pulsa(pareja);
+        Espera(1);
+        Assert.Equal(1, Juego.NumParejas);
+        SinExcepciones();
+    }
+
+    [Fact]
     public void ElHuecoRecalculaReiniciaLasCuentasYReparte()
     {
         GanaPalabra();

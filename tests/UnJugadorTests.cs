@@ -60,6 +60,37 @@ public class UnJugadorTests : Escenario
         SinExcepciones();
     }
 
+    [Fact]
+    public void UnNombreConEnePoneUnaFichaPorLetra()
+    {
+        EligeIdioma(1);
+        Boton(10);
+        Espera(1);
+        Ejecuta("type TMP_Textos_GENERAL 6 ñoño");
+        Boton(21);
+        var cartel = Escena.Lee<GameObject[]>(Escena.Plataforma1, "ObjMarcadores")[9].GetComponent<ManejaMarcadorNombre1J>();
+        Assert.True(EsperaA(() => cartel.EstadoEle == 4, 10));
+        var papito = Escena.Lee<GameObject>(cartel, "CartelPapito").transform;
+        Assert.Equal(4, papito.gameObject.GetComponentsInChildren<Transform>().Count(t => t.parent == papito));
+        SinExcepciones();
+    }
+
+    [Fact]
+    public void SinLasPalabrasMasUsadasSeEligeEnLaListaEntera()
+    {
+        int todas = Escena.Lineas("palabras_es.txt");
+        Escena.Pon(Juego, "longDic", new[] { todas - 100, Escena.Lineas("palabras_en.txt"), 100, 0 });
+        EligeIdioma(1);
+        Assert.Equal(todas, Juego.PalabrasFin0.Length);
+        Boton(10);
+        Espera(1);
+        Ejecuta("toggle Toggle_Opciones1J 10");
+        Boton(21);
+        Assert.True(EsperaA(() => Juego.EstadoControlJuego == 4));
+        Assert.Equal(todas, Escena.Lee<int>(Juego, "numpalabrasDicBusq"));
+        SinExcepciones();
+    }
+
     [Theory]
     [InlineData(1)]
     [InlineData(2)]
@@ -138,6 +169,10 @@ public class UnJugadorTests : Escenario
         int copias = palabra.Count(c => c == letra);
         Pulsa(Indice(letra));
         Assert.Equal(1000 * copias + 30 * 77 / 30, Juego.puntuacion1J);
+        var cartel = Escena.Lee<GameObject[]>(Escena.Plataforma1, "ObjMarcadores")[3].GetComponent<MueveCartelPuntuacion>();
+        var cifras = Escena.Lee<GameObject[]>(cartel, "Cifras");
+        var sitios = Escena.Lee<GameObject[]>(cartel, "PosNumeros");
+        Assert.All(Enumerable.Range(0, 10), i => Assert.True(Vector3.Distance(sitios[10 - i].transform.position, cifras[i].transform.position) < 0.01f));
         int puntos = Juego.puntuacion1J, precio = Juego.PrecioPista;
         Boton(5);
         Assert.Equal(System.Math.Max(0, puntos - precio), Juego.puntuacion1J);

@@ -35,6 +35,7 @@ namespace UnityEngine
 
         public static void LoadScene(int index)
         {
+            foreach (var b in behaviours.Where(b => b.awoken).ToList()) Call(b, "OnDestroy");
             foreach (var go in objects.ToList()) go.destroyed = true;
             foreach (var c in objects.SelectMany(o => o.components)) c.destroyed = true;
             objects.Clear(); behaviours.Clear(); coroutines.Clear(); pendingDestroy.Clear();
@@ -113,7 +114,7 @@ namespace UnityEngine
 
         static void DestroyNow(Object o)
         {
-            if (o is Component c && !(o is Transform)) { c.destroyed = true; c.gameObject.components.Remove(c); behaviours.Remove(c as MonoBehaviour); return; }
+            if (o is Component c && !(o is Transform)) { if (c is MonoBehaviour b && b.awoken) Call(b, "OnDestroy"); c.destroyed = true; c.gameObject.components.Remove(c); behaviours.Remove(c as MonoBehaviour); return; }
             var go = o as GameObject ?? (o as Transform)?.gameObject;
             if (go == null) return;
             go.transform.SetParent(null, true);
@@ -124,7 +125,7 @@ namespace UnityEngine
         {
             go.destroyed = true;
             objects.Remove(go);
-            foreach (var c in go.components) { c.destroyed = true; if (c is MonoBehaviour m) behaviours.Remove(m); }
+            foreach (var c in go.components) { if (c is MonoBehaviour b && b.awoken) Call(b, "OnDestroy"); c.destroyed = true; if (c is MonoBehaviour m) behaviours.Remove(m); }
             coroutines.RemoveAll(co => co.owner.gameObject == go);
             foreach (var child in go.transform.children.ToList()) DestroyTree(child.gameObject);
         }
