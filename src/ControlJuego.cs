@@ -318,7 +318,7 @@ public class ControlJuego : MonoBehaviour
         // 30.
         TiempoDemo = 60 * 60 * 20/20;
         puntuacionBase = 1000;
-        tipohorca =(int)Random.Range(0, 8);
+        tipohorca = Random.Range(0, 8);
         puntuacion1J = 0;
         MAXpuntuacion1J = 0;
         MAXNumPerfect1JP = 0;
@@ -371,14 +371,14 @@ public class ControlJuego : MonoBehaviour
         NumRondaActual = 0;
         NumTurnoJ2j = 0;
         TiempoxTurno2Jug = 30;
-        tipohorca1j = (int)Random.Range(0, 8);
-        tipohorca2j = (int)Random.Range(0, 8);
+        tipohorca1j = Random.Range(0, 8);
+        tipohorca2j = Random.Range(0, 8);
         
         segunderoTurno2J = 0;
         // Redraws until the two players have different gallows types.
         while (tipohorca1j == tipohorca2j)
         {
-            tipohorca2j = (int)Random.Range(0, 8);
+            tipohorca2j = Random.Range(0, 8);
             
         }
 
@@ -390,7 +390,7 @@ public class ControlJuego : MonoBehaviour
         NumPerfect1JP = 0;
 
         // A random starting scenery from all available ones.
-        tipoescenario = (int)Random.Range(0, ObjEscenarios.Length);
+        tipoescenario = Random.Range(0, ObjEscenarios.Length);
         CambiaEscenario(tipoescenario);
         segunderojuego = 0;
         segunderoG = 0;
