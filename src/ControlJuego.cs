@@ -282,9 +282,9 @@ public class ControlJuego : MonoBehaviour
 
 
         //SETUP PARA LAS ULTIMAS PRUEBAS ANTES DE SU PUBLICACION---------------------------
-        for (int COmix=0;COmix < ObjVarios.Length; COmix++)
+        for (int icnt=0;icnt < ObjVarios.Length; icnt++)
         {
-            ObjVarios[COmix].SetActive(true);
+            ObjVarios[icnt].SetActive(true);
             
         }
         ImgLogoIni[0].SetActive(true);
