@@ -1970,10 +1970,9 @@ public class ControlJuego : MonoBehaviour
     {
         string tmpString = string.Empty;
         char tempc = ' ';
-        string padre = textoentrada;
-        for (int i = 0; i < padre.Length; i++)
+        for (int i = 0; i < textoentrada.Length; i++)
         {
-            char token = padre[i];
+            char token = textoentrada[i];
 
             if (char.IsLower(token))
             {
