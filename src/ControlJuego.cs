@@ -1509,10 +1509,9 @@ public class ControlJuego : MonoBehaviour
 
             //validando palabra
             int codval = 0;
-            string conchar = "-";
             for (int icnt = 0; icnt < PalabraOcultaG.Length; icnt++)
             {
-                if (PalabraOcultaG[icnt] == conchar[0])
+                if (PalabraOcultaG[icnt] == '-')
                 {
                     codval++;
                 }
@@ -1921,10 +1920,9 @@ public class ControlJuego : MonoBehaviour
         // loop never ends.
         int numaleatorio = Mathf.RoundToInt(Random.Range(0, PalabraOcultaG.Length));
         char[] tmpcadena = PalabraOcultaG.ToCharArray();
-        string conchar = "-";
         while (busca)
         {
-            if (tmpcadena[numaleatorio] != conchar[0])
+            if (tmpcadena[numaleatorio] != '-')
             {
                 numaleatorio = Mathf.RoundToInt(Random.Range(0, PalabraOcultaG.Length));
             }
