@@ -437,7 +437,7 @@ public class ControlJuego : MonoBehaviour
             IntsegunderoG = Mathf.RoundToInt(segunderoG);
             switch (EstadoControlJuego)
             {
-                case 0: //estado incial ,cuando el tipo de escenario cambia de lo normal, enciende luces y demas cosas 
+                case (int)enumEstadoCJuego.Inicial: //estado incial ,cuando el tipo de escenario cambia de lo normal, enciende luces y demas cosas 
                     if (finlecturafichero)
                     {
                         ObjControlMenu.GetComponent<CONTROLAtodosMENUS>().estadoEle = 4;
@@ -628,7 +628,7 @@ public class ControlJuego : MonoBehaviour
                     if (ObjControlPlataformas[0].GetComponent<ControlaPlataforma>().estadoEle == 0)
                     {
                         MixerSonido.GetComponent<ManejaSoundMIX>().estadoEle = 3;
-                        EstadoControlJuego = 0;
+                        EstadoControlJuego = (int)enumEstadoCJuego.Inicial;
                     }
                     break;
 
@@ -754,7 +754,7 @@ public class ControlJuego : MonoBehaviour
                     if (ObjControlPlataformas[0].GetComponent<ControlaPlataforma>().estadoEle == 0)
                     {
                         MixerSonido.GetComponent<ManejaSoundMIX>().estadoEle = 3;
-                        EstadoControlJuego = 0;
+                        EstadoControlJuego = (int)enumEstadoCJuego.Inicial;
                     }
                     break;
 
@@ -769,7 +769,7 @@ public class ControlJuego : MonoBehaviour
 
                 case 28:
                     ObjCamara.GetComponent<CamaraControl>().EstadoCam = -1;
-                    EstadoControlJuego = 0;
+                    EstadoControlJuego = (int)enumEstadoCJuego.Inicial;
                     break;
 
                 case 2000:
