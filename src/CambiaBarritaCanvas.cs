@@ -18,7 +18,7 @@ public class CambiaBarritaCanvas : MonoBehaviour
     /// </summary>
     public void ponValorBarrita(int valor)
     {
-    valorfinal = (float)(valor *100.0f/1000.0f);
+    valorfinal = valor *100.0f/1000.0f;
      imagenBarrita.fillAmount = valorfinal;
     }
 
