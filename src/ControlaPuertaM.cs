@@ -70,7 +70,7 @@ public class ControlaPuertaM : MonoBehaviour
                 segundero += Time.deltaTime;
                 // TiempoDespl is an int, so the tween and the wait run whole seconds; after e.g. 2
                 // s the state changes on the first frame past 2.
-                if (segundero > TiempoDespl + 0)
+                if (segundero > TiempoDespl)
                 {
                     estadoEle = 3;
                 }
@@ -78,7 +78,7 @@ public class ControlaPuertaM : MonoBehaviour
                 break;
             case 6:
                 segundero += Time.deltaTime;
-                if (segundero > TiempoDespl + 0)
+                if (segundero > TiempoDespl)
                 {
                     estadoEle = 1;
                 }
