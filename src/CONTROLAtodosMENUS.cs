@@ -363,23 +363,23 @@ public class CONTROLAtodosMENUS : MonoBehaviour
                 }
                 break;
             case 300:
-                string String1;
-                string String2;
+                string textoRonda;
+                string textoTurno;
                 if (ObjControljuego.GetComponent<ControlJuego>().IncIdioma == 0)
                 {
-                    String1 = "RONDA NÚMERO: " + (ObjControljuego.GetComponent<ControlJuego>().NumRondaActual + 1).ToString() + " DE " + ObjControljuego.GetComponent<ControlJuego>().NumRondas2jug.ToString() + ".";
-                    String2 = "TURNO NÚMERO: " + (ObjControljuego.GetComponent<ControlJuego>().NumTurnoJ2j + 1).ToString() + ".";
+                    textoRonda = "RONDA NÚMERO: " + (ObjControljuego.GetComponent<ControlJuego>().NumRondaActual + 1).ToString() + " DE " + ObjControljuego.GetComponent<ControlJuego>().NumRondas2jug.ToString() + ".";
+                    textoTurno = "TURNO NÚMERO: " + (ObjControljuego.GetComponent<ControlJuego>().NumTurnoJ2j + 1).ToString() + ".";
                 }
                 else
                 {
-                    String1 = "ROUND NUMBER: " + (ObjControljuego.GetComponent<ControlJuego>().NumRondaActual + 1).ToString() + " OF " + ObjControljuego.GetComponent<ControlJuego>().NumRondas2jug.ToString() + ".";
-                    String2 = "TURN NUMBER: " + (ObjControljuego.GetComponent<ControlJuego>().NumTurnoJ2j + 1).ToString() + ".";
+                    textoRonda = "ROUND NUMBER: " + (ObjControljuego.GetComponent<ControlJuego>().NumRondaActual + 1).ToString() + " OF " + ObjControljuego.GetComponent<ControlJuego>().NumRondas2jug.ToString() + ".";
+                    textoTurno = "TURN NUMBER: " + (ObjControljuego.GetComponent<ControlJuego>().NumTurnoJ2j + 1).ToString() + ".";
                 }
 
-                ( TMP_Textos_GENERAL2JUG[TMP_texto2JRonda1] ).text = String1;
-                ( TMP_Textos_GENERAL2JUG[TMP_texto2JRonda2] ).text = String1;
-                ( TMP_Textos_GENERAL2JUG[TMP_texto2JTurno1] ).text = String2;
-                ( TMP_Textos_GENERAL2JUG[TMP_texto2JTurno2] ).text = String2;
+                ( TMP_Textos_GENERAL2JUG[TMP_texto2JRonda1] ).text = textoRonda;
+                ( TMP_Textos_GENERAL2JUG[TMP_texto2JRonda2] ).text = textoRonda;
+                ( TMP_Textos_GENERAL2JUG[TMP_texto2JTurno1] ).text = textoTurno;
+                ( TMP_Textos_GENERAL2JUG[TMP_texto2JTurno2] ).text = textoTurno;
                 ( TMP_Textos_GENERAL2JUG[15] ).text = ObjControljuego.GetComponent<ControlJuego>().Nombre1Jug2Jug;
                 ( TMP_Textos_GENERAL2JUG[17] ).text = ObjControljuego.GetComponent<ControlJuego>().Nombre2Jug2Jug;
                 ( TMP_Textos_GENERAL2JUG[18] ).text = ObjControljuego.GetComponent<ControlJuego>().Nombre1Jug2Jug;
@@ -1540,12 +1540,10 @@ public class CONTROLAtodosMENUS : MonoBehaviour
     {
         if (SinModoRelax)
         {
-            string texto2;
             // Splits the score into groups of thousands, each padded to three digits. For example,
             // 1234567 becomes "001.234.567". "#000" never cuts digits, so a top group above 999
             // prints in full.
-            texto2 = (puntuacion1J / 1000000).ToString("#000") + "." + ((puntuacion1J / 1000) % 1000).ToString("#000") + "." + (puntuacion1J % 1000).ToString("#000");
-            Actualiza_TEXTOS_TMP(TMP_texto1Decimales,texto2);
+            Actualiza_TEXTOS_TMP(TMP_texto1Decimales,(puntuacion1J / 1000000).ToString("#000") + "." + ((puntuacion1J / 1000) % 1000).ToString("#000") + "." + (puntuacion1J % 1000).ToString("#000"));
             if (SiConPistas)
             {
                // The hint price is shown as thousands.units. For example, 2500 becomes "002.500".
@@ -1563,8 +1561,7 @@ public class CONTROLAtodosMENUS : MonoBehaviour
             int minutosEALO = (cronometroTimeEvent / 60) % 60;
             int horasEALO = (cronometroTimeEvent / 3600) % 24;
             int diasEALO = (cronometroTimeEvent / 86400) % 100;
-            string textoAuxEALO = diasEALO.ToString("#00") + ":" + horasEALO.ToString("#00") + ":" + minutosEALO.ToString("#00") + ":" + segundosEALO.ToString("#00");
-            Actualiza_TEXTOS_TMP(TMP_texto1Tiempos, textoAuxEALO) ;
+            Actualiza_TEXTOS_TMP(TMP_texto1Tiempos, diasEALO.ToString("#00") + ":" + horasEALO.ToString("#00") + ":" + minutosEALO.ToString("#00") + ":" + segundosEALO.ToString("#00")) ;
             if (SiConPistas)
             {
                 Actualiza_TEXTOS_TMP(TMP_texto1Pistas, (NumPistasRelax / 1000).ToString("#000") + "." + (NumPistasRelax % 1000).ToString("#000")) ;
@@ -2038,8 +2035,7 @@ public class CONTROLAtodosMENUS : MonoBehaviour
     public string Traduce(string entrada)
     {
         string salida = "";
-        string entrada2=entrada;
-        UniLang.Translator.Create("auto", "es").Run(entrada2, results =>
+        UniLang.Translator.Create("auto", "es").Run(entrada, results =>
         {
             foreach (var result in results)
             {
