@@ -24,7 +24,7 @@ public class ControlaPlataforma02 : MonoBehaviour
 
         // Stores the turn so that cases 10 and 16 use it for the timer panel, then forwards both
         // values to the timer display.
-        qturno2Jug = (estadoTurnoJuego);
+        qturno2Jug = estadoTurnoJuego;
         ObjMarcadores[15].GetComponent<MueveCartelTiempo1>().actualizaMarcador(valorTiempo, estadoTurnoJuego);
     }
     /// <summary>
@@ -103,13 +103,13 @@ public class ControlaPlataforma02 : MonoBehaviour
         {
             ObjMarcadores[i].SetActive(true);
         }
-        Compuertas[(int)0].SetActive(true);
-        Compuertas[(int)1].SetActive(true);
-        Compuertas[(int)2].SetActive(true);
-        ObjHorcasOpc2j[(int)0].SetActive(true);
-        ObjHorcasOpc2j[(int)1].SetActive(true);
-        ObjHorcasOpc2j[(int)2].SetActive(true);
-        ObjHorcasOpc2j[(int)3].SetActive(true);
+        Compuertas[0].SetActive(true);
+        Compuertas[1].SetActive(true);
+        Compuertas[2].SetActive(true);
+        ObjHorcasOpc2j[0].SetActive(true);
+        ObjHorcasOpc2j[1].SetActive(true);
+        ObjHorcasOpc2j[2].SetActive(true);
+        ObjHorcasOpc2j[3].SetActive(true);
     }
     // Start is called before the first frame update
     void Start()
@@ -118,13 +118,13 @@ public class ControlaPlataforma02 : MonoBehaviour
         {
             ObjMarcadores[i].SetActive(true);
         }
-        Compuertas[(int)0].SetActive(true);
-        Compuertas[(int)1].SetActive(true);
-        Compuertas[(int)2].SetActive(true);
-        ObjHorcasOpc2j[(int)0].SetActive(true);
-        ObjHorcasOpc2j[(int)1].SetActive(true);
-        ObjHorcasOpc2j[(int)2].SetActive(true);
-        ObjHorcasOpc2j[(int)3].SetActive(true);
+        Compuertas[0].SetActive(true);
+        Compuertas[1].SetActive(true);
+        Compuertas[2].SetActive(true);
+        ObjHorcasOpc2j[0].SetActive(true);
+        ObjHorcasOpc2j[1].SetActive(true);
+        ObjHorcasOpc2j[2].SetActive(true);
+        ObjHorcasOpc2j[3].SetActive(true);
 
 
         // The resting position is the world origin, and the hidden position is 100 units above it.
@@ -185,8 +185,8 @@ public class ControlaPlataforma02 : MonoBehaviour
 
                     ObjHorcasOpc2j[0].GetComponent<MANEJAhorcas2J>().reseteaHorca2J();
                     ObjHorcasOpc2j[1].GetComponent<MANEJAhorcas2J>().reseteaHorca2J();
-                    ObjHorcasOpc2j[0].GetComponent<MANEJAhorcas2J>().actualizaHorca2J(ObjControljuego.tipohorca1j, (int)0);
-                    ObjHorcasOpc2j[1].GetComponent<MANEJAhorcas2J>().actualizaHorca2J(ObjControljuego.tipohorca2j, (int)0);
+                    ObjHorcasOpc2j[0].GetComponent<MANEJAhorcas2J>().actualizaHorca2J(ObjControljuego.tipohorca1j, 0);
+                    ObjHorcasOpc2j[1].GetComponent<MANEJAhorcas2J>().actualizaHorca2J(ObjControljuego.tipohorca2j, 0);
                     ObjHorcasOpc2j[0].GetComponent<MANEJAhorcas2J>().EstadoEle = 0;
                     ObjHorcasOpc2j[1].GetComponent<MANEJAhorcas2J>().EstadoEle = 0;
 
@@ -323,7 +323,7 @@ public class ControlaPlataforma02 : MonoBehaviour
                                 {
                                     if (ObjMarcadores[14].GetComponent<MueveCartelPuntuacion2JUG>().EstadoEle == 0)
                                     {
-                                        Compuertas[(int)0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle = (int)4;
+                                        Compuertas[0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle = 4;
                                         // Random.Range with int arguments excludes the upper
                                         // bound, so this plays sound 7 or 8.
                                         objMIXGeneral.GetComponent<ManejaSoundMIX>().PlaySonido(7 + UnityEngine.Random.Range(0, 2));
@@ -339,7 +339,7 @@ public class ControlaPlataforma02 : MonoBehaviour
 
                 // Waits for the first gate to reach state 0, its closed state set in case 5. Then
                 // the name plates leave, and the board slides out in case 7.
-                if (Compuertas[(int)0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle == 0)
+                if (Compuertas[0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle == 0)
                 {
                     ObjMarcadores[2].GetComponent<ManejaMarcadorNombre2J>().EstadoEle = 3;
                     ObjMarcadores[3].GetComponent<ManejaMarcadorNombre2J>().EstadoEle = 3;
@@ -371,9 +371,9 @@ public class ControlaPlataforma02 : MonoBehaviour
                 ObjMarcadores[2].GetComponent<ManejaMarcadorNombre2J>().EstadoEle = 1;
                 ObjMarcadores[3].GetComponent<ManejaMarcadorNombre2J>().EstadoEle = 1;
 
-                Compuertas[(int)0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle = 1;
+                Compuertas[0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle = 1;
                 ObjMarcadores[1].GetComponent<MANEJAruleta>().EstadoEle = 4;//ruleta oculta
-                Compuertas[(int)1].GetComponent<MueveTuberida2Jug>().EstadoEle = 1;
+                Compuertas[1].GetComponent<MueveTuberida2Jug>().EstadoEle = 1;
 
 
                 ObjHorcasOpc2j[0].GetComponent<MANEJAhorcas2J>().reseteaHorca2J();
@@ -411,7 +411,7 @@ public class ControlaPlataforma02 : MonoBehaviour
             case 11:
                 // Waits until the first gate reports state 3 before the gallows and the tile
                 // component start, so they only appear once the gate has opened.
-                if (Compuertas[(int)0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle == 3)
+                if (Compuertas[0].GetComponent<MANEJAcompuertas2JUG>().EstadoEle == 3)
                 {
                     objMIXGeneral.GetComponent<ManejaSoundMIX>().PlaySonido(6);
                     ObjHorcasOpc2j[4].GetComponent<ControlaTLetraV>().estadoEle = 1;
@@ -479,7 +479,7 @@ public class ControlaPlataforma02 : MonoBehaviour
             case 13:
                 if (ObjMarcadores[1].GetComponent<MANEJAruleta>().EstadoEle > 6)
                 {
-                    ObjControljuego.TurnoActual2jug = ObjMarcadores[1].GetComponent<MANEJAruleta>().EstadoEle - (int)7;
+                    ObjControljuego.TurnoActual2jug = ObjMarcadores[1].GetComponent<MANEJAruleta>().EstadoEle - 7;
                     estadoEle = 14;
 
                 }
@@ -497,7 +497,7 @@ public class ControlaPlataforma02 : MonoBehaviour
 
                 // Goes to state 15, which this switch does not handle. Something outside this
                 // class must set 16 to begin the word round.
-                estadoEle = (int)15;
+                estadoEle = 15;
                 break;
             // Case 16 starts a word round. The timer state is 10 + turn, giving 10 or 11, and the
             // word panel is built from PalabraOcultaG_2Jug.
@@ -538,7 +538,7 @@ public class ControlaPlataforma02 : MonoBehaviour
                         // The word panel state is (turn + 1) * 10, so turn 0 gives 10 and turn 1
                         // gives 20. Case 18 then waits for 12 or 22, which are these values plus
                         // 2.
-                        ObjMarcadores[0].GetComponent<ManejaCartelPalabraO_2J>().estadoEle = (ObjControljuego.TurnoActual2jug + (int)1) * (int)10;
+                        ObjMarcadores[0].GetComponent<ManejaCartelPalabraO_2J>().estadoEle = (ObjControljuego.TurnoActual2jug + 1) * 10;
                         ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(0, ObjControljuego.tipohorca1j, ObjControljuego.numFallos2J1J, 1);
                         ObjHorcasOpc2j[2].GetComponent<ManejaCHorca2Jug>().estadoEle = 1;
                         ObjHorcasOpc2j[3].GetComponent<ManejaCHorca2Jug>().Actualiza_horca2J(1, ObjControljuego.tipohorca2j, ObjControljuego.numFallos2J2J, 1);
@@ -622,7 +622,7 @@ public class ControlaPlataforma02 : MonoBehaviour
                 ObjMarcadores[11].GetComponent<ManejaMarcaFallos2JUG>().actualizaMarcador(ObjControljuego.numFallos2J1J);
                 // Both miss paths end in state 33, which this switch does not handle, so the
                 // controller stays idle until estadoEle is set from outside.
-                estadoEle = (int)33;
+                estadoEle = 33;
                 break;
             case 32:
                 nombre1jug = ObjControljuego.Nombre1Jug2Jug;
@@ -630,7 +630,7 @@ public class ControlaPlataforma02 : MonoBehaviour
                 ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_nombrejug(nombre1jug, nombre2jug, ObjControljuego.TurnoActual2jug);
                 ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_Pizarras2j(5);
                 ObjMarcadores[12].GetComponent<ManejaMarcaFallos2JUG>().actualizaMarcador(ObjControljuego.numFallos2J2J);
-                estadoEle = (int)33;
+                estadoEle = 33;
                 break;
             // A new round with a random start spins the roulette again with the drawing message,
             // as case 12 does; case 13 reads it.
@@ -651,16 +651,16 @@ public class ControlaPlataforma02 : MonoBehaviour
                 nombre2jug = ObjControljuego.Nombre2Jug2Jug;
                 // Case 34 works on the other player: 1 - TurnoActual2jug maps turn 0 to 1 and turn
                 // 1 to 0, so it assumes the turn is always 0 or 1.
-                ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_nombrejug(nombre1jug, nombre2jug, (int)(1 - (ObjControljuego.TurnoActual2jug)));
+                ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_nombrejug(nombre1jug, nombre2jug, 1 - ObjControljuego.TurnoActual2jug);
                 ObjMarcadores[22].GetComponent<ControlPizarrasGen2jug>().Actualiza_Pizarras2j(6);
 
-                ObjMarcadores[19].GetComponent<ManejaBaulMonedasBote>().estadoEle = (int)10 + (int)(1 - (ObjControljuego.TurnoActual2jug));
+                ObjMarcadores[19].GetComponent<ManejaBaulMonedasBote>().estadoEle = 10 + (1 - ObjControljuego.TurnoActual2jug);
                 // The word panel state for the other player is (other + 1) * 10, giving 10 when
                 // turn 0 is current and 20 when turn 1 is current, the same pattern case 17 uses
                 // for the current player.
-                ObjMarcadores[0].GetComponent<ManejaCartelPalabraO_2J>().estadoEle = (int)((1 - (ObjControljuego.TurnoActual2jug)) + (int)1) * (int)10;
-                ObjManejaTizos2.GetComponent<ManejaTTTizos>().estadoEle = 300 + (int)(1 - (ObjControljuego.TurnoActual2jug));
-                estadoEle = (int)35;
+                ObjMarcadores[0].GetComponent<ManejaCartelPalabraO_2J>().estadoEle = ((1 - ObjControljuego.TurnoActual2jug) + 1) * 10;
+                ObjManejaTizos2.GetComponent<ManejaTTTizos>().estadoEle = 300 + (1 - ObjControljuego.TurnoActual2jug);
+                estadoEle = 35;
                 break;
             default:
                 break;
