@@ -22,7 +22,7 @@ public class ControlaPlataforma : MonoBehaviour
     [SerializeField] private GameObject[] ObjMarcadores;
     [SerializeField] private GameObject ObjGrupoCartelesTodos;
     [SerializeField] private GameObject ObjManejaTizos1;
-    private bool IsRelax1j; // Indica si estamos jugando en modo relax de 1 jugador
+    private bool SinModoRelax1j; // Indica si estamos jugando sin modo relax de 1 jugador
     Vector3 posicioninicial, posifin;
     private float segundero; // Segundero del temporizador
 
@@ -47,13 +47,13 @@ public class ControlaPlataforma : MonoBehaviour
         ObjHorcasJuego1J.GetComponent<ManejaCHorca1J>().ActivaHorca(ObjControlJuego.GetComponent<ControlJuego>().tipohorca);
         ObjHorcasMenu.SetActive(true);
 
-        // Despite the name, IsRelax1j holds SinModoRelax, and every branch below treats true as
+        // SinModoRelax1j holds SinModoRelax, and every branch below treats true as
         // the mode that shows the time and field score signs.
-        IsRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
+        SinModoRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
         ObjMarcadores[14].SetActive(false); // Apaga el menu inicial que indica que no se puede guardar récord en el servidor público
                                             // Manejamos el cartel según el tipo de record que quuremos mostrar detrás con el estadoEle, inicial
         ObjMarcadores[15].GetComponent<ManejaCartelMonedas>().estadoEle = 2; // Desconectamos el puntero del gacha
-        IsRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
+        SinModoRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
         ObjManejaTizos1.GetComponent<ManejaTTTizos>().estadoEle = 0; // Desconectamos anidados en luces de colores
     }
 
@@ -75,11 +75,11 @@ public class ControlaPlataforma : MonoBehaviour
         // Starting at -1 runs the startup sequence -1, -2 and then 0 over the first frames.
         estadoEle = -1;
         ObjHorcasMenu.SetActive(true);
-        IsRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
+        SinModoRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
         ObjMarcadores[14].SetActive(false); // Apaga el menu inicial que indica que no se puede guardar récord en el servidor público
         // Manejamos el cartel según el tipo de record que quuremos mostrar detrás con el estadoEle, inicial
         ObjMarcadores[15].GetComponent<ManejaCartelMonedas>().estadoEle = 0; // Activa el puntero del gacha
-        IsRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
+        SinModoRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
         ObjControlLetras.SetActive(true);
         ObjControlLetras.GetComponent<ControlaTLetraV>().estadoEle = 6; // Teclado no disponible
 
@@ -90,7 +90,7 @@ public class ControlaPlataforma : MonoBehaviour
     {
         // Read every frame so that a change of mode in ControlJuego reaches every state without a
         // restart.
-        IsRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
+        SinModoRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
         switch (estadoEle)
         {
             case -1:
@@ -114,17 +114,17 @@ public class ControlaPlataforma : MonoBehaviour
 
             case 1:
                 // Se activo el agarre de las letras, llevamos todo el ambiente a partida normal
-                IsRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
-                if (IsRelax1j == false)
+                SinModoRelax1j = ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax; // Comprueba si el modo relax está encendido
+                if (SinModoRelax1j == false)
                 {
-                    // No está en modo relax
+                    // Está en modo relax
                     ObjMarcadores[13].SetActive(true); // Activa el cartel de puntuación en pizarra
                     ObjMarcadores[3].SetActive(false); // Desconecta el cartel de puntuación en campo
                     ObjMarcadores[6].SetActive(false); // Desconecta el cartel de tiempo
                 }
                 else
                 {
-                    // Está en modo relax
+                    // No está en modo relax
                     ObjMarcadores[13].SetActive(false); // Desactiva el cartel de puntuación en pizarra
                     ObjMarcadores[3].SetActive(true); // Activa el cartel de puntuación en campo
                     ObjMarcadores[6].SetActive(true); // Activa el cartel de tiempo
@@ -152,14 +152,14 @@ public class ControlaPlataforma : MonoBehaviour
 
             case 3:
                 // Encendemos el juego
-                if (IsRelax1j == false)
+                if (SinModoRelax1j == false)
                 {
-                    // No estamos en modo relax
+                    // Estamos en modo relax
                     ObjMarcadores[13].GetComponent<MueveCartelPuntuacion>().estadoEle = 2;  // Cartel de puntuación en pizarra
                 }
                 else
                 {
-                    // Estamos en modo relax
+                    // No estamos en modo relax
                     ObjMarcadores[6].GetComponent<MueveCartelTiempo>().estadoEle = 2; // Cartel de tiempo
                     ObjMarcadores[3].GetComponent<MueveCartelPuntuacion>().estadoEle = 2;  // Cartel de puntuación en campo
                 }
@@ -177,11 +177,11 @@ public class ControlaPlataforma : MonoBehaviour
                 estadoEle = 4;
                 break;
             case 4:
-                // The relax branch also waits for the time sign, because only in that mode was it
+                // The timed branch also waits for the time sign, because only in that mode was it
                 // started in state 3.
-                if (IsRelax1j == false)
+                if (SinModoRelax1j == false)
                 {
-                    // No está en modo relax
+                    // Está en modo relax
                     if ((ObjMarcadores[2].GetComponent<ManejaMarcaFallos>().estadoEle == 4) && (ObjMarcadores[5].GetComponent<MueveCartelNPalabras>().estadoEle == 3)
                         && (ObjMarcadores[16].GetComponent<MueveCartelNPalabras>().estadoEle == 3) && (ObjMarcadores[7].GetComponent<ManejaCartelPalabraO>().estadoEle == 3))
                     {
@@ -192,7 +192,7 @@ public class ControlaPlataforma : MonoBehaviour
                 }
                 else
                 {
-                    // Modo relax
+                    // Sin modo relax
                     if ((ObjMarcadores[2].GetComponent<ManejaMarcaFallos>().estadoEle == 4) && (ObjMarcadores[5].GetComponent<MueveCartelNPalabras>().estadoEle == 3)
                         && (ObjMarcadores[16].GetComponent<MueveCartelNPalabras>().estadoEle == 3) && (ObjMarcadores[6].GetComponent<MueveCartelTiempo>().estadoEle == 3)
                         && (ObjMarcadores[7].GetComponent<ManejaCartelPalabraO>().estadoEle == 3))
@@ -222,7 +222,7 @@ public class ControlaPlataforma : MonoBehaviour
                 ObjMarcadores[18].GetComponent<ManejaCofre>().estadoEle = 1;  // Abrimos el cofre en movimiento
                 ObjMarcadores[10].GetComponent<MueveCartelWin1J>().EstadoEle = 2; // Activa el letrero de haber ganado partida
                 ObjMarcadores[21].GetComponent<PonLetrasWin1J>().PonPalabraWin1J(ObjControlJuego.GetComponent<ControlJuego>().PalabraElegida1);   // Mete la palabra en el sitio correspondiente
-                if (IsRelax1j == true)
+                if (SinModoRelax1j == true)
                 {
                     ObjMarcadores[6].GetComponent<MueveCartelTiempo>().estadoEle = 4;  // Detenemos el cartel de tiempo
                 }
@@ -245,7 +245,7 @@ public class ControlaPlataforma : MonoBehaviour
             case 10:
                 // The pause hides the time and failed-letters signs only in the mode that shows
                 // the time sign, and state 12 puts them back in that same mode.
-                if (IsRelax1j == true)
+                if (SinModoRelax1j == true)
                 {
                     ObjMarcadores[6].GetComponent<MueveCartelTiempo>().estadoEle = 4;  // Detenemos el cartel de tiempo
                     ObjMarcadores[4].GetComponent<MueveMFallosLetras>().estadoEle = 4; // Desconecta letras de fallos
@@ -257,7 +257,7 @@ public class ControlaPlataforma : MonoBehaviour
                 estadoEle = 11;
                 break;
             case 12:
-                if (IsRelax1j == true)
+                if (SinModoRelax1j == true)
                 {
                     ObjMarcadores[6].GetComponent<MueveCartelTiempo>().estadoEle = 2;  // Añadimos el cartel de tiempo
                     ObjMarcadores[4].GetComponent<MueveMFallosLetras>().estadoEle = 2; // Añadimos letras de fallos
@@ -269,9 +269,9 @@ public class ControlaPlataforma : MonoBehaviour
                 estadoEle = 13;
                 break;
             case 13:
-                if (IsRelax1j == false)
+                if (SinModoRelax1j == false)
                 {
-                    // The failed-letters sign is checked in both modes, but only the relax branch
+                    // The failed-letters sign is checked in both modes, but only the timed branch
                     // of state 12 turned it back on.
                     if ((ObjMarcadores[4].GetComponent<MueveMFallosLetras>().estadoEle == 3) && (ObjMarcadores[7].GetComponent<ManejaCartelPalabraO>().estadoEle == 3))
                     {
@@ -295,7 +295,7 @@ public class ControlaPlataforma : MonoBehaviour
                 ObjHorcasMenu.GetComponent<ManejaHorcaMenu>().estadoEle = 0;
                 ObjMarcadores[8].GetComponent<MueveTuberia>().estadoEle = 5;
                 ObjMarcadores[12].GetComponent<MueveCartelPausa>().estadoEle = 4; // Quitamos cartel de pausa
-                if (IsRelax1j == false)
+                if (SinModoRelax1j == false)
                 {
                     ObjMarcadores[13].GetComponent<MueveCartelPuntuacion>().estadoEle = 5; // Cerramos el cartel de puntuación max en pizarra
                 }
@@ -303,7 +303,7 @@ public class ControlaPlataforma : MonoBehaviour
                 {
                     ObjMarcadores[3].GetComponent<MueveCartelPuntuacion>().estadoEle = 5; // Eliminamos cartel de puntuador en campo
                     ObjMarcadores[6].GetComponent<MueveCartelTiempo>().estadoEle = 4;  // Detenemos el cartel de tiempo
-                    // In relax mode the failed-letters sign gets 4 twice in the same frame; the
+                    // In timed mode the failed-letters sign gets 4 twice in the same frame; the
                     // second write is the one that is kept.
                     ObjMarcadores[4].GetComponent<MueveMFallosLetras>().estadoEle = 4; // Desconecta letras de fallos
                 }
@@ -365,7 +365,7 @@ public class ControlaPlataforma : MonoBehaviour
                 ObjMarcadores[8].GetComponent<MueveTuberia>().estadoEle = 5; // La tubería se desactiva
                 ObjMarcadores[10].GetComponent<MueveCartelWin1J>().EstadoEle = 4; // Cerramos el letrero de haber ganado partida
                 ObjMarcadores[21].GetComponent<PonLetrasWin1J>().QuitaPalabraWin1J();   // Quitamos la palabra del letrero
-                if (IsRelax1j == false)
+                if (SinModoRelax1j == false)
                 {
                     ObjMarcadores[13].GetComponent<MueveCartelPuntuacion>().estadoEle = 5; // Cerramos el cartel de puntuación max en pizarra
                 }
@@ -424,7 +424,7 @@ public class ControlaPlataforma : MonoBehaviour
             // Terminamos el juego perdiendo partida por intentos
             case 25:
                 // Hemos acabado el tiempo para colgado por tiempo
-                if (IsRelax1j == true)
+                if (SinModoRelax1j == true)
                 {
                     ObjMarcadores[6].GetComponent<MueveCartelTiempo>().estadoEle = 2; // Encendemos el cartel de tiempo
                 }
@@ -479,7 +479,7 @@ public class ControlaPlataforma : MonoBehaviour
                 ObjMarcadores[20].GetComponent<MueveCTiempoPalabra>().EstadoEle = 4; // Elimina el tiempo de las palabras
                 ObjMarcadores[5].GetComponent<MueveCartelNPalabras>().estadoEle = 4; // Elimina el cartel de n palabras
                 ObjMarcadores[16].GetComponent<MueveCartelNPalabras>().estadoEle = 4; // Elimina el cartel de n letras
-                if (IsRelax1j == false)
+                if (SinModoRelax1j == false)
                 {
                     ObjMarcadores[13].GetComponent<MueveCartelPuntuacion>().estadoEle = 5; // Cerramos el cartel de puntuación max en pizarra
                 }
