@@ -49,7 +49,7 @@ namespace UnityEngine
 
         static GameObject CloneTree(GameObject source, Dictionary<Object, Object> map)
         {
-            var copy = new GameObject(source.name, false) { activeSelf = source.activeSelf };
+            var copy = new GameObject(source.name) { activeSelf = source.activeSelf };
             map[source] = copy;
             map[source.transform] = copy.transform;
             copy.transform.localPosition = source.transform.localPosition;
@@ -102,8 +102,7 @@ namespace UnityEngine
         public GameObject gameObject => this;
 
         public GameObject() : this("GameObject") { }
-        public GameObject(string name) : this(name, true) { }
-        internal GameObject(string name, bool register)
+        public GameObject(string name)
         {
             this.name = name;
             transform = (Transform)Attach(new Transform());
