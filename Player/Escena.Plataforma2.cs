@@ -297,7 +297,7 @@ public static partial class Escena
         var letrasV = Lee<GameObject>(Plataforma1, "ObjControlLetras").GetComponent<ControlaTLetraV>();
 
         // ---- ObjMarcadores[20] [21]: win/lost groups, one per winner (the win sign on the
-        // winner's side); driven by nothing yet: pause sign, stage gates ----
+        // winner's side); driven by nothing: pause sign, stage gates ----
         var gruposWin = new ManejaGRUPOwin2JUG[2];
         for (int j = 0; j < 2; j++)
         {
