@@ -21,7 +21,7 @@ public class MueveCartelPuntuacion : MonoBehaviour
 
     private int PuntuacionJ1;
     //cartel tiempo jugador
-    private bool SiModoRelaxJ;
+    private bool SinModoRelaxJ;
     private float TsegunderoJPartidaR;//para modo relax
 
     // Start is called before the first frame update
@@ -34,9 +34,9 @@ public class MueveCartelPuntuacion : MonoBehaviour
         // state 0 repeats this so both stay in step.
         PosicionFinal = PosicionInicial + new Vector3(9f, -4.5f, -2);
         this.transform.position = PosicionFinal;
-        SiModoRelaxJ = OControlJuego.GetComponent<ControlJuego>().SinModoRelax;
+        SinModoRelaxJ = OControlJuego.GetComponent<ControlJuego>().SinModoRelax;
 
-        if (SiModoRelaxJ)
+        if (SinModoRelaxJ)
         {
             PuntuacionJ1 = 0;
 
@@ -58,7 +58,7 @@ public class MueveCartelPuntuacion : MonoBehaviour
     {
         // The mode is read again every frame, so switching modes mid-game changes what state 4
         // draws.
-        SiModoRelaxJ = OControlJuego.GetComponent<ControlJuego>().SinModoRelax;
+        SinModoRelaxJ = OControlJuego.GetComponent<ControlJuego>().SinModoRelax;
         switch (estadoEle)
         {
             case 0://inicio posicion fuera de la vista
@@ -76,7 +76,7 @@ public class MueveCartelPuntuacion : MonoBehaviour
 
             case 3: //muestra datos
                     //Puntuacion
-                if (SiModoRelaxJ)
+                if (SinModoRelaxJ)
                 {
                     PuntuacionJ1 = OControlJuego.GetComponent<ControlJuego>().puntuacion1J;
                     // CifrasTexto[i] - '0' turns a digit character into an index into Numeros, so
@@ -99,7 +99,7 @@ public class MueveCartelPuntuacion : MonoBehaviour
                 break;
 
             case 4:
-                if (SiModoRelaxJ)
+                if (SinModoRelaxJ)
                 {
                     PuntuacionJ1 = OControlJuego.GetComponent<ControlJuego>().puntuacion1J;
                     string CifrasTexto = PuntuacionJ1.ToString("#0000000000");
@@ -119,17 +119,17 @@ public class MueveCartelPuntuacion : MonoBehaviour
 
                     // The time is floored to whole seconds before splitting. For example 93784 s
                     // gives 1 day, 2 h, 3 min, 4 s.
-                    int TiempoMostrarSegundos = Mathf.FloorToInt((float)TsegunderoJPartidaR);
+                    int TiempoMostrarSegundos = Mathf.FloorToInt(TsegunderoJPartidaR);
                     int segundos;
                     int minutos;
                     int horas;
                     int dias;
                     
-                    segundos = (int)TiempoMostrarSegundos % 60;
-                    minutos = ((int)TiempoMostrarSegundos / 60) % 60;
-                    horas = ((int)TiempoMostrarSegundos / 3600) % 24;
+                    segundos = TiempoMostrarSegundos % 60;
+                    minutos = (TiempoMostrarSegundos / 60) % 60;
+                    horas = (TiempoMostrarSegundos / 3600) % 24;
                     // Days wrap at 100 so they always fit the two day digits.
-                    dias = ((int)TiempoMostrarSegundos / 86400) % 100;
+                    dias = (TiempoMostrarSegundos / 86400) % 100;
 
                     string CifrasTexto;
                                     

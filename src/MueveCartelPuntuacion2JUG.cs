@@ -131,17 +131,17 @@ public class MueveCartelPuntuacion2JUG : MonoBehaviour
 
             // Splits whole seconds into days, hours, minutes and seconds. For example 3725 gives 0
             // d, 1 h, 2 min, 5 s.
-            int TiempoMostrarSegundos = Mathf.FloorToInt((float)TsegunderoJPartidaR);
+            int TiempoMostrarSegundos = Mathf.FloorToInt(TsegunderoJPartidaR);
             int segundos;
             int minutos;
             int horas;
             int dias;
 
-            segundos = (int)TiempoMostrarSegundos % 60;
-            minutos = ((int)TiempoMostrarSegundos / 60) % 60;
-            horas = ((int)TiempoMostrarSegundos / 3600) % 24;
+            segundos = TiempoMostrarSegundos % 60;
+            minutos = (TiempoMostrarSegundos / 60) % 60;
+            horas = (TiempoMostrarSegundos / 3600) % 24;
             // Days wrap at 100 to fit two digits.
-            dias = ((int)TiempoMostrarSegundos / 86400) % 100;
+            dias = (TiempoMostrarSegundos / 86400) % 100;
 
             string CifrasTexto;
 
