@@ -23,7 +23,7 @@ public class MueveCilindro : MonoBehaviour
 
       private int numpistas;
 
-      private bool simodorelax;
+      private bool sinmodorelax;
       private int puntosJ1;
       private int preciopista;
 
@@ -43,7 +43,7 @@ public class MueveCilindro : MonoBehaviour
           // Face angle: value 3 gives 108 degrees about x.
           FinalEulerAngles= new Vector3(ValorRuleta*36, 0,-90);
           numpistas=ObjControlJuego.GetComponent<ControlJuego>().NumPistasRelax;
-          simodorelax=ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
+          sinmodorelax=ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
           puntosJ1=ObjControlJuego.GetComponent<ControlJuego>().puntuacion1J;
           preciopista= ObjControlJuego.GetComponent<ControlJuego>().PrecioPista;
 
@@ -73,15 +73,15 @@ public class MueveCilindro : MonoBehaviour
          if(EstadoEle==3)
          {
            numpistas=ObjControlJuego.GetComponent<ControlJuego>().NumPistasRelax;
-           simodorelax=ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
+           sinmodorelax=ObjControlJuego.GetComponent<ControlJuego>().SinModoRelax;
            puntosJ1=ObjControlJuego.GetComponent<ControlJuego>().puntuacion1J;
            preciopista= ObjControlJuego.GetComponent<ControlJuego>().PrecioPista;
            ValorRuleta =Random.Range(0,10);
 
            if (numpistas>5){// si lleva varias, mas o menos 5
-           if(simodorelax==true)// 10 demasiada
+           if(sinmodorelax==true)// 10 demasiada
              {
-               // With more than five hints in relax mode, the chance of face 2 is numpistas*2 out
+               // With more than five hints in timed mode, the chance of face 2 is numpistas*2 out
                // of 50, e.g. 8 hints gives 16/50.
                if(Random.Range(0,50)<(numpistas*2)){ValorRuleta=2;}
              }else{
@@ -91,7 +91,7 @@ public class MueveCilindro : MonoBehaviour
            }
          } else
          {//si hay solo 0-4 pistas
-           if(simodorelax==true)// solo vale en el 100% salga si esta muy lejos
+           if(sinmodorelax==true)// solo vale en el 100% salga si esta muy lejos
              { if (numpistas==0){if(Random.Range(0,3)>0)
                {ValorRuleta=0;}}}else{
                  if (puntosJ1< preciopista)// solo vale en el 100%
