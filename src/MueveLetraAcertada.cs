@@ -45,26 +45,26 @@ public class MueveLetraAcertada : MonoBehaviour
  
         switch (EstadoEle)
             {
-                case 1:
+                case (int)enumEstadoEleLetra.PonPosIni:
                     
                     transform.position= posLetras[0];
-                    EstadoEle=0;
+                    EstadoEle=(int)enumEstadoEleLetra.Inicial;
                 break;
 
-                case 2:
+                case (int)enumEstadoEleLetra.EmpiezaMov:
                     // The letter is put at the start position, then the real move starts from there
                     // with a fresh timer.
                     transform.position = posLetras[0];
                     transform.DOMove(posLetras[1], tiempoDespl);
                     segundero=0f;
-                    EstadoEle=3;
+                    EstadoEle=(int)enumEstadoEleLetra.Moviendose;
                 break;
 
-                case 3:
+                case (int)enumEstadoEleLetra.Moviendose:
                     segundero+=Time.deltaTime;
                     if(segundero> tiempoDespl+0.002f)
                     {
-                        EstadoEle=4;
+                        EstadoEle=(int)enumEstadoEleLetra.FinalizoMov;
                     }
                 break;
             }
