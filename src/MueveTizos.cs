@@ -7,7 +7,7 @@ using UnityEngine;
 public class MueveTizos : MonoBehaviour
 {
     public int estadoEle;
-    private Vector3 PosicionInicial, PosicionArriba;
+    private Vector3 PosicionInicial, PosicionAbajo;
     [SerializeField] private GameObject[] KekoyLuz;
     [SerializeField] private float TiempoAparicion;
     private float segundero;
@@ -18,8 +18,8 @@ public class MueveTizos : MonoBehaviour
         estadoEle = 0;
         segundero = 0f;
         PosicionInicial = transform.position;
-        // Despite the name, this target sits 90 units below the start.
-        PosicionArriba = new Vector3(transform.position.x, (PosicionInicial.y - 90f), transform.position.z);
+        // This target sits 90 units below the start.
+        PosicionAbajo = new Vector3(transform.position.x, (PosicionInicial.y - 90f), transform.position.z);
         KekoyLuz[0].transform.position = PosicionInicial;
     }
 
@@ -45,8 +45,8 @@ public class MueveTizos : MonoBehaviour
                 }
                 else if(segundero > TiempoAparicion / 4f)
                 {
-                    KekoyLuz[0].transform.position = PosicionArriba;
-                    transform.position = PosicionArriba;
+                    KekoyLuz[0].transform.position = PosicionAbajo;
+                    transform.position = PosicionAbajo;
                 }
                 break;
             case 5:

@@ -6,7 +6,7 @@ using UnityEngine;
 public class MueveTizos2 : MonoBehaviour
 {
     public int estadoEle;
-    private Vector3 PosicionInicial, PosicionArriba;
+    private Vector3 PosicionInicial, PosicionAbajo;
     [SerializeField] private GameObject[] KekoyLuz;
     [SerializeField] private float TiempoAparicion;
     private float segundero;
@@ -17,8 +17,8 @@ public class MueveTizos2 : MonoBehaviour
         estadoEle = 0;
         segundero = 0f;
         PosicionInicial = transform.position;
-        // Despite the name, this target is 90 units below the start.
-        PosicionArriba = new Vector3(transform.position.x, (PosicionInicial.y - 90f), transform.position.z);
+        // This target is 90 units below the start.
+        PosicionAbajo = new Vector3(transform.position.x, (PosicionInicial.y - 90f), transform.position.z);
         KekoyLuz[1].SetActive(true);
     }
 
@@ -46,7 +46,7 @@ public class MueveTizos2 : MonoBehaviour
                 }
                 else if (segundero > TiempoAparicion / 4f)
                 {
-                    transform.position = PosicionArriba;
+                    transform.position = PosicionAbajo;
                     KekoyLuz[1].SetActive(false);
                 }
                 break;
