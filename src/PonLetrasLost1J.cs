@@ -52,19 +52,19 @@ public class PonLetrasLost1J : MonoBehaviour
 
     }
 
-    public void PonPalabraLost1J(string palabraWin1j)
+    public void PonPalabraLost1J(string palabraLost1j)
     {
-        for (int lind = 0; lind < palabraWin1j.Length; lind++)
+        for (int lind = 0; lind < palabraLost1j.Length; lind++)
         {
-            if (palabraWin1j[lind] == 'Ñ')
+            if (palabraLost1j[lind] == 'Ñ')
             {
                 // Letters spread along x by separaLetras per index, from the far point to the near
                 // one.
                 objLetraF[lind] = Instantiate(objPFLetras[26], PosIniLetras[0] + new Vector3(lind * separaLetras, 0.0f, 0.0f), objPFLetras[26].transform.rotation);
             }
-            else if (palabraWin1j[lind] >= 'A' && palabraWin1j[lind] <= 'Z')
+            else if (palabraLost1j[lind] >= 'A' && palabraLost1j[lind] <= 'Z')
             {
-                objLetraF[lind] = Instantiate(objPFLetras[palabraWin1j[lind] - 65], PosIniLetras[0] + new Vector3(lind * separaLetras, 0.0f, 0.0f), objPFLetras[palabraWin1j[lind] - 65].transform.rotation);
+                objLetraF[lind] = Instantiate(objPFLetras[palabraLost1j[lind] - 65], PosIniLetras[0] + new Vector3(lind * separaLetras, 0.0f, 0.0f), objPFLetras[palabraLost1j[lind] - 65].transform.rotation);
             }
             // A character that is neither A to Z nor Ñ leaves a null slot and this line throws.
             objLetraF[lind].SetActive(true);
